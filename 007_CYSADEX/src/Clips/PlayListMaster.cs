@@ -12,7 +12,6 @@ using System.Xml;
 using System.Windows.Forms;
 using System.IO;
 using CYSADEX.Clips;
-using CYSADEXSnap;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using CSharpFilters;

@@ -7,6 +7,8 @@ using System.Diagnostics;
 using System.Reflection;
 
 using CYSADEX.Components.InterProcess.Win32;
+using DataReceivedEventArgs = CYSADEX.Components.InterProcess.Win32.DataReceivedEventArgs;
+using DataReceivedEventHandler = CYSADEX.Components.InterProcess.Win32.DataReceivedEventHandler;
 
 namespace CYSADEX.Clips
 {
@@ -16,9 +18,10 @@ namespace CYSADEX.Clips
         public const string C_CACHE_FOLDER = "[~]";
         public enum ClipsSpecialFolder
         {
-            Clips,
+            RootClipsFolder,
             SnapShots,
-            Playlists
+            Playlists,
+            Cache
         }
         public enum ClipsCheckImageType
         {

@@ -7,15 +7,15 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 
-namespace ClipsPopup.Components
+namespace CYSADEX.Components
 {
 	/// <summary>
-	/// Summary description for InstanceControl2.
+	/// Summary description for InstanceControl.
 	/// </summary>
-	public class InstanceControl2 : System.ComponentModel.Component
+	public class InstanceControl : System.ComponentModel.Component
 	{
 		private string stProcName = null;
-		public InstanceControl2(string  ProcName)
+		public InstanceControl(string  ProcName)
 		{
 			stProcName = ProcName;
 		}

@@ -1,0 +1,29 @@
+/*
+ * One window found by EnumWindows: its handle.
+ */
+using System;
+
+namespace CYSADEX.Components.InterProcess.Win32
+{
+    public class EnumWindowsItem
+    {
+        #region Public Properties
+        public IntPtr Handle
+        {
+            get
+            {
+                return this.hWnd;
+            }
+        }
+        #endregion
+
+        public EnumWindowsItem(IntPtr hWnd)
+        {
+            this.hWnd = hWnd;
+        }
+
+        #region Private Variables
+        private IntPtr hWnd = IntPtr.Zero;
+        #endregion
+    }
+}
