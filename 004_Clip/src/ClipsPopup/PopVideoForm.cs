@@ -2088,7 +2088,7 @@ namespace ClipsPopup
 				snapShotPath = snapShotPath + " " + System.DateTime.Now.ToShortDateString().Replace('/', '-') + " " + System.DateTime.Now.ToLongTimeString().Replace(':', '.') + "_" + snapShotIncrementer.ToString() + ".jpg";
 				
 				//Save the picture to the temp file
-				string clipsFolder_Cache = this.playListMaster.CheckForClipsSpecialFolder(CYSADEX.Clips.ThumbnailObj.ClipsSpecialFolder.Cache);
+				string clipsFolder_Cache = this.playListMaster.CheckForClipsSpecialFolder(CYSADEX.Clips.ThumbnailObj.ClipsSpecialFolder.SnapShots);
 				
 				
 				
@@ -2511,7 +2511,7 @@ namespace ClipsPopup
 		
 		private void PlayList_ChangeToPlayListStatus(string CurrentFilePath, string CurrentFileName, int IndexInList, int ListCount)
 		{
-
+			mainPlayerControl.UpdatePlayListButtons(CurrentFilePath, CurrentFileName, IndexInList, ListCount);
 		}
 
 		
@@ -3288,7 +3288,7 @@ namespace ClipsPopup
 		
 		private void PlayList_DoCommand(Clip.CustomControls.Mini.PlayList.CommandsType Command)
 		{
-			if (Command == Clip.CustomControls.Mini.PlayList.CommandsType.Expand)
+			if (Command == Clip.CustomControls.Mini.PlayList.CommandsType.ClosePlayList)
 			{
 				makePlayListVisible(false);// this one is not needed since this function is called before contract window of player has been sent to back
 			}
@@ -3558,21 +3558,21 @@ namespace ClipsPopup
 
 		private int ForoCheck()
 		{
-			// Returns 100 by default, 110 for the TOO_MANY status and 120 for BAD_FILE.
+			// Returns 100 by default, 110 for the Purchased status and 120 for TrialPeriod.
 			int foroVal = 100;
 			
 			NORRIMEX.UserForo foro = new NORRIMEX.UserForo(303030);
 			NORRIMEX.ZFD1 key = new NORRIMEX.ZFD1();
-			NORRIMEX.UserForo.CSTUIF foroStatus = NORRIMEX.UserForo.CSTUIF.USERFORO_CSTUIF_OK;
+			NORRIMEX.UserForo.CSTUIF foroStatus = NORRIMEX.UserForo.CSTUIF.Invalid;
 			
 			foro.SetKey(key);
 			foroStatus = foro.CheckIn();
 			
-			if (foroStatus == NORRIMEX.UserForo.CSTUIF.USERFORO_CSTUIF_TOO_MANY)
+			if (foroStatus == NORRIMEX.UserForo.CSTUIF.Purchased)
 			{
 				foroVal = 110;
 			}
-			else if (foroStatus == NORRIMEX.UserForo.CSTUIF.USERFORO_CSTUIF_BAD_FILE)
+			else if (foroStatus == NORRIMEX.UserForo.CSTUIF.TrialPeriod)
 			{
 				foroVal = 120;
 			}

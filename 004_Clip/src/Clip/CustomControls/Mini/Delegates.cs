@@ -33,7 +33,6 @@ namespace Clip.CustomControls.Mini
 
     public delegate void OnTest(int which);
     public delegate void OnNewActionEventHandeler(ClipsPopup.PopVideoForm.ActionType Action);
-    public delegate void OnSnapPickSizeChangeEvent();
     public delegate void OnMuteChangeEvent(bool Mute);
     /// <summary>
     /// Pairs the text box's index with the state it is moving into.

@@ -1577,6 +1577,7 @@ namespace Clip.CustomControls.Mini
             this.playlistName = string.Empty;
             this.playlistPathFile = string.Empty;
             this.dirtyPlaylist = false;
+            this.activeSourceFile = string.Empty;
 
             updateAllPlayListElements();
             positionPlayListElements();

@@ -16,7 +16,6 @@ using System.IO;
 using CYSADEX;
 using CYSADEX.CustomControls;
 using CYSADEX.Clips;
-using CYSADEX.LaunchDlg;
 using Clip.Components;
 
 namespace Clip.CustomControls.Mini
@@ -756,7 +755,7 @@ namespace Clip.CustomControls.Mini
             // Setting Size just above raises Resize, which already computes the move button
             // locations from the hidden picture boxes, so these buttons keep those corner
             // positions when they are added.
-            bmMovUp.LoadAllImagesStandardButton(pbMoveDown0.Image, pbMoveDown1.Image, pbMoveDown2.Image, pbMoveUp3.Image, pbMoveDown4.Image);
+            bmMovUp.LoadAllImagesStandardButton(pbMoveUp0.Image, pbMoveUp1.Image, pbMoveUp2.Image, pbMoveUp3.Image, pbMoveUp4.Image);
             bmMovUp.Visible = false;
             bmMovUp.Click += new EventHandler(moveMe_DoNow);
             base.Controls.Add(bmMovUp);
@@ -895,7 +894,7 @@ namespace Clip.CustomControls.Mini
             if (((this.filePath.ToLower() + this.fileName.ToLower()) == (FI.FilePath.ToLower() + FI.FileName.ToLower())))
             {
                 CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType ImageType = new CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType();
-                ImageType = CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType.Normal;
+                ImageType = CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType.ImageOK;
                 // The forwarded image is checked and capped against the 80-pixel height limit
                 // before it is displayed.
                 Bitmap bm = thumbObject.ClipsCheckImage(FI.ThumbImage, PlayListElement.C_PictureMaxHeight, 70, ref ImageType);
