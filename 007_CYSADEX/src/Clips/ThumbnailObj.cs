@@ -20,8 +20,7 @@ namespace CYSADEX.Clips
         {
             RootClipsFolder,
             SnapShots,
-            Playlists,
-            Cache
+            Playlists
         }
         public enum ClipsCheckImageType
         {

@@ -1,0 +1,182 @@
+/*
+ * Issue 4: CYSADEX's CopyData between two processes, ThumbnailObj's cache and image checks,
+ * PlayListMaster's saving and names, BitmapButton's images.
+ */
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using CYSADEX.Clips;
+using CYSADEX.CustomControls;
+using CYSADEX.Components.InterProcess.Win32;
+using Xunit;
+using DataReceivedEventArgs = CYSADEX.Components.InterProcess.Win32.DataReceivedEventArgs;
+using FileInfo = CYSADEX.Clips.FileInfo;
+
+namespace Tests
+{
+	public class Cysadex
+	{
+		/// <summary>
+		/// Runs the UI loop until the condition holds or 20 seconds pass.
+		/// </summary>
+		internal static bool Pump(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (!condition() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			return condition();
+		}
+
+		internal static string BinPath(string fileName)
+		{
+			return Path.Combine(Path.GetDirectoryName(typeof(CopyData).Assembly.Location), fileName);
+		}
+
+		internal static string NewFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "cysadex-" + Guid.NewGuid().ToString());
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		[Fact]
+		public void CopyDataReachesTheRegisteredChannelsOfAnotherProcess()
+		{
+			Form form = new Form();
+			CopyData both = new CopyData();
+			both.AssignHandle(form.Handle);
+			both.Channels.Add("DataClass1");
+			both.Channels.Add("DataClassVP");
+			CopyData vpOnly = new CopyData();
+			vpOnly.AssignHandle(form.Handle);
+			vpOnly.Channels.Add("DataClassVP");
+			List<object> received = new List<object>();
+			List<object> receivedVPOnly = new List<object>();
+			int threadId = -1;
+			both.DataReceived += delegate(object sender, DataReceivedEventArgs e) { received.Add(e.Data); threadId = Thread.CurrentThread.ManagedThreadId; };
+			vpOnly.DataReceived += delegate(object sender, DataReceivedEventArgs e) { receivedVPOnly.Add(e.Data); };
+
+			Process peer = Process.Start(new ProcessStartInfo("mono", "\"" + BinPath("CopyDataPeer.exe") + "\"") { UseShellExecute = false });
+			Assert.True(Pump(() => received.Count >= 2));
+			both.Channels["DataClass1"].Send(new DataClass1("Echo"));
+			Assert.True(Pump(() => received.Count >= 3));
+			Assert.True(peer.WaitForExit(10000));
+			both.Channels.Clear();
+			vpOnly.Channels.Clear();
+
+			DataClass1 data1 = (DataClass1)received.Find(o => o is DataClass1 && ((DataClass1)o).CommandLine == "FromPeer");
+			DataClassVP dataVP = (DataClassVP)received.Find(o => o is DataClassVP);
+			Assert.Equal(new Size(3, 2), data1.ImageToTransmit.Size);
+			Assert.Equal(new Size(3, 2), dataVP.ImageToTransmit.Size);
+			Assert.Contains(received, o => o is DataClass1 && ((DataClass1)o).CommandLine == "EchoReply");
+			Assert.DoesNotContain(received, o => o is DataClass1 && ((DataClass1)o).CommandLine == "Echo");
+			Assert.Equal(Thread.CurrentThread.ManagedThreadId, threadId);
+			Assert.Single(receivedVPOnly);
+			Assert.IsType<DataClassVP>(receivedVPOnly[0]);
+		}
+
+		[Fact]
+		public void RequestThumbnailAnswersFromACompleteCacheWithoutSending()
+		{
+			string folder = NewFolder();
+			File.WriteAllText(Path.Combine(folder, "clip.avi"), "");
+			Directory.CreateDirectory(Path.Combine(folder, "[~]"));
+			new Bitmap(4, 3).Save(Path.Combine(folder, "[~]", "clip.avi.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+			File.WriteAllText(Path.Combine(folder, "[~]", "[~].xml"),
+				"<FS><F><FN>clip.avi</FN><SN>10</SN><DU>" + 12.5.ToString() + "</DU><DI>4|3</DI></F></FS>");
+			ThumbnailObj thumbnailObj = new ThumbnailObj();
+			List<FileInfo> received = new List<FileInfo>();
+			thumbnailObj.OnReceivedImageFromThumbGen += delegate(FileInfo fileInfo) { received.Add(fileInfo); };
+
+			// No channel is loaded: an answer can only come from the cache, and at once.
+			thumbnailObj.RequestThumbnail(folder + "\\", "clip.avi");
+			Directory.Delete(folder, true);
+
+			Assert.Single(received);
+			Assert.Equal(12.5, received[0].Duration);
+			Assert.Equal("4|3", received[0].Dimensions);
+			Assert.Equal(new Size(4, 3), received[0].ThumbImage.Size);
+		}
+
+		[Fact]
+		public void ClipsCheckImageReadsTheOneAndTwoPixelAnswers()
+		{
+			ThumbnailObj thumbnailObj = new ThumbnailObj();
+			ThumbnailObj.ClipsCheckImageType type = ThumbnailObj.ClipsCheckImageType.ImageOK;
+
+			Bitmap notFound = thumbnailObj.ClipsCheckImage(new Bitmap(1, 1), 100, 80, ref type);
+			Assert.Equal(ThumbnailObj.ClipsCheckImageType.VideoFileNotFound, type);
+			Assert.Equal(new Size(100, 80), notFound.Size);
+			thumbnailObj.ClipsCheckImage(new Bitmap(2, 2), 100, 80, ref type);
+			Assert.Equal(ThumbnailObj.ClipsCheckImageType.ThumbGenFailed, type);
+			thumbnailObj.ClipsCheckImage(new Bitmap(30, 20), 100, 80, ref type);
+			Assert.Equal(ThumbnailObj.ClipsCheckImageType.ImageOK, type);
+		}
+
+		[Fact]
+		public void PlayListMasterSavesAPlaylistThatLoadsBackAndRefusesItsName()
+		{
+			PlayListMaster playListMaster = new PlayListMaster();
+			string name = "cysadex " + Guid.NewGuid().ToString();
+			string xml = "<PlayList><PlayListItem><Name>" + name + "</Name><Item><FN>a.avi</FN></Item><Item><FN>b.avi</FN></Item></PlayListItem></PlayList>";
+			string used = string.Empty;
+			string message = string.Empty;
+			string folder = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists);
+
+			Assert.True(playListMaster.ValidateFileName(name, ref message));
+			Assert.True(playListMaster.savePlaylistToDefaultLocation(name, xml, true, ref used));
+			Assert.True(playListMaster.savePlaylistToDefaultLocation(name, xml, true, ref used));
+			bool refused = !playListMaster.ValidateFileName(name, ref message);
+			XmlDocument first = new XmlDocument();
+			first.Load(folder + name + ".clpl");
+			XmlDocument second = new XmlDocument();
+			second.Load(folder + used + ".clpl");
+			File.Delete(folder + name + ".clpl");
+			File.Delete(folder + used + ".clpl");
+
+			Assert.True(refused);
+			Assert.Equal("Playlist name already exists.", message);
+			Assert.Equal(2, first.SelectNodes("PlayList/PlayListItem/Item").Count);
+			Assert.Equal(name + "(2)", used);
+			Assert.Equal(used, second.SelectSingleNode("PlayList/PlayListItem/Name").InnerText);
+		}
+
+		[Fact]
+		public void BitmapButtonShowsTheDisabledImageAndTheSecondSet()
+		{
+			BitmapButton button = new BitmapButton();
+			button.LoadAllImagesStandardButton(filled(Color.Red), filled(Color.Green), filled(Color.Blue));
+			button.ImageRollover[5] = filled(Color.Yellow);
+			Assert.Equal(new Size(8, 6), button.Size);
+
+			Assert.Equal(Color.Red.ToArgb(), shown(button));
+			button.Enabled = false;
+			Assert.Equal(Color.Blue.ToArgb(), shown(button));
+			button.Enabled = true;
+			button.DualStateActive = true;
+			Assert.Equal(Color.Yellow.ToArgb(), shown(button));
+		}
+
+		private static Bitmap filled(Color color)
+		{
+			Bitmap bitmap = new Bitmap(8, 6);
+			using (Graphics g = Graphics.FromImage(bitmap)) { g.Clear(color); }
+			return bitmap;
+		}
+
+		private static int shown(Control control)
+		{
+			Bitmap bitmap = new Bitmap(control.Width, control.Height);
+			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+			return bitmap.GetPixel(4, 3).ToArgb();
+		}
+	}
+}
