@@ -186,9 +186,8 @@ namespace CYSADEX.Clips
                     fName = getIncrementedFileName(savePath,fName,".clpl");
                     actualFileNameUsed = fName;
                     fileDest = savePath + fName + ".clpl";
-                    // Only an exact unwrapped <Name>fileName</Name> is rewritten, into CDATA
-                    // holding the new name; any other form keeps the old name.
-                    fileXML = fileXML.Replace("<Name>" + fileName + "</Name>", "<Name><![CDATA[" + fName + "]]></Name>");
+                    // The Name node, written in CDATA by ToolKit.CreateNodeXML, takes the new name.
+                    fileXML = fileXML.Replace("<Name><![CDATA[" + fileName + "]]></Name>", "<Name><![CDATA[" + fName + "]]></Name>");
                     // Reached only when every numbered name up to (10000) is taken; that file is
                     // then replaced.
                     if (File.Exists(fileDest))

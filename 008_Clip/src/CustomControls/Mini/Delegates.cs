@@ -26,8 +26,4 @@ namespace Clip.CustomControls.Mini
 	public delegate void OnTopMenuAction(ClipMaster.TopMenuActionsType ActionType);
 	public delegate void OnSortActionEvent(FolderSectionInfoBar.SortActiveType ST);
 	public delegate void OnGoToSourceDirectoryHandler(string folderPath);
-	/// <summary>
-	/// Passes both the playlist file name and the old one, so a handler can compare them.
-	/// </summary>
-	public delegate void OnSaveEditHandler(string playListFileName, string oldFileName);
 }

@@ -1530,7 +1530,7 @@ namespace Clip.CustomControls.Mini
 					for (int i = 0 ; i <= arrPictureStripItems.Count - 1; i++)
 					{
 						fInfo = (FileInfo)arrPictureStripItems[i];							
-						if ((fInfo.ThumbImage.Width != 2) || (fInfo.ThumbImage.Width != 1))
+						if ((fInfo.ThumbImage.Width != 2) && (fInfo.ThumbImage.Width != 1))
 						{
 							image = this.GetThumbHeightSizedImage(fInfo.ThumbImage, pnlPictureStrip.Height);
 							picWidthTotal += image.Width;
@@ -1539,7 +1539,7 @@ namespace Clip.CustomControls.Mini
 					}
 					// Width is the sum of the scaled widths; thumbnails 32 and 24 wide give a
 					// 56-pixel bitmap.
-					Bitmap bitmapOut = new Bitmap(picWidthTotal, pnlPictureStrip.Height);
+					Bitmap bitmapOut = new Bitmap(Math.Max(picWidthTotal, 1), pnlPictureStrip.Height);
 					Graphics gBitmapOut = Graphics.FromImage(bitmapOut);
 
 					for (int i = 0 ; i <= arrayListPics.Count - 1; i++)

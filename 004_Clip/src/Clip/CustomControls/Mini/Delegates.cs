@@ -39,4 +39,8 @@ namespace Clip.CustomControls.Mini
     /// Pairs the text box's index with the state it is moving into.
     /// </summary>
     public delegate void OnSelectTextBoxEvent(int index,EditableTextBox.TextBoxStateType newState);
+    /// <summary>
+    /// Passes both the playlist file name and the old one, so a handler can compare them.
+    /// </summary>
+    public delegate void OnSaveEditHandler(string playListFileName, string oldFileName);
 }

@@ -30,6 +30,12 @@ namespace Clip.CustomControls.Mini
 			remove { objOnSelectTextBox -= value; }
 		}
 
+		/// <summary>
+		/// Raised with the new and the old text when an edit ends, that is when the state goes from
+		/// Editing back to Display (Enter in the text box or the owner setting the state).
+		/// </summary>
+		public event OnSaveEditHandler OnSaveEdit;
+
 
 		#region Constructor, Destructor, Dispose
 		public EditableTextBox()
@@ -86,6 +92,7 @@ namespace Clip.CustomControls.Mini
 			this.textBox1.Text = "";
 			this.textBox1.Visible = false;
 			this.textBox1.MouseLeave += new System.EventHandler(this.textBox1_MouseLeave);
+			this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
 			// 
 			// EditableTextBox
 			// 
@@ -126,6 +133,15 @@ namespace Clip.CustomControls.Mini
 
 		private void textBox1_MouseLeave(object sender, System.EventArgs e)
 		{
+		}
+
+		private void textBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if ((e.KeyCode == Keys.Enter) && (this.TextBoxState == TextBoxStateType.Editing))
+			{
+				e.Handled = true;
+				this.TextBoxState = TextBoxStateType.Display;
+			}
 		}
 		#endregion
 
@@ -214,6 +230,8 @@ namespace Clip.CustomControls.Mini
 			get { return textBoxState; }
 			set
 			{   
+				bool editEnded = (textBoxState == TextBoxStateType.Editing) && (value == TextBoxStateType.Display);
+				string oldText = displayText;
 				textBoxState = value;                  
 				// Returning to Display copies the typed text into displayText so the label paints
 				// the edited value, and removes the selection border.
@@ -231,6 +249,10 @@ namespace Clip.CustomControls.Mini
 				// Stretches both children to the control's size again after their visibility
 				// changes.
 				this.EditableTextBox_Resize(this, new EventArgs());
+				if (editEnded && (OnSaveEdit != null))
+				{
+					OnSaveEdit(this.textBox1.Text, oldText);
+				}
 			}
 		}
 		#endregion
