@@ -1257,8 +1257,8 @@ namespace AxFenviRex {
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("let_SelectedFolder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The selected folder is split into a let_/get_ method pair instead of one property
-            // because the setter takes its argument by ref as object. Because param0 is ref, the
+            // The setter of the selected folder is a let_ method instead of a property setter
+            // because it takes its argument by ref as object. Because param0 is ref, the
             // caller's variable holds whatever value the control leaves in it after the call.
             ocx.let_SelectedFolder(ref param0);
         }
@@ -1266,13 +1266,15 @@ namespace AxFenviRex {
         /// <summary>
         ///SelectedFolder
         ///</summary>
-        public virtual FenviRex.cFolder get_SelectedFolder() {
-            if ((ocx == null)) {
-                throw new AxHost.InvalidActiveXStateException("get_SelectedFolder", AxHost.ActiveXInvokeKind.MethodInvoke);
+        public virtual FenviRex.cFolder SelectedFolder {
+            get {
+                if ((ocx == null)) {
+                    throw new AxHost.InvalidActiveXStateException("SelectedFolder", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                // Reads the control's SelectedFolder property and returns the cFolder as given;
+                // this is the read half of the pair with let_SelectedFolder.
+                return ocx.SelectedFolder;
             }
-            // Reads the control's SelectedFolder property and returns the cFolder as given; this
-            // is the read half of the pair with let_SelectedFolder.
-            return ocx.SelectedFolder;
         }
         
         /// <summary>

@@ -20,14 +20,12 @@ namespace FenviRex
     /// 32-bit, and any value a handler writes into them is marshalled back to the caller.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType((short)16)]
     public delegate void __FolderView_MouseMoveEventHandler([In] [Out] ref short Button, [In] [Out] ref short Shift, [In] [Out] ref int X, [In] [Out] ref int Y);
 
     /// <summary>
     /// Takes the same four by-reference arguments as the MouseMove handler, so one method with this
     /// signature can be attached to both events.
     /// </summary>
-    [TypeLibType((short)16)]
     [ComVisible(false)]
     public delegate void __FolderView_MouseUpEventHandler([In] [Out] ref short Button, [In] [Out] ref short Shift, [In] [Out] ref int X, [In] [Out] ref int Y);
 
@@ -35,7 +33,6 @@ namespace FenviRex
     /// Folder is passed by reference as a cFolder interface, so a handler that assigns a different
     /// object changes what the caller holds afterwards.
     /// </summary>
-    [TypeLibType((short)16)]
     [ComVisible(false)]
     public delegate void __FolderView_SelChangedEventHandler([In] [Out] [MarshalAs(UnmanagedType.Interface)] ref FenviRex.cFolder Folder);
 
@@ -43,7 +40,6 @@ namespace FenviRex
     /// Cancel is the only boolean argument and is in/out, so a value a handler stores in it is
     /// returned to the code that raised the event.
     /// </summary>
-    [TypeLibType((short)16)]
     [ComVisible(false)]
     public delegate void __FolderView_SelChangingEventHandler([In] [Out] ref bool Cancel, [In] [Out] [MarshalAs(UnmanagedType.Interface)] ref FenviRex.cFolder Folder);
 
@@ -51,14 +47,12 @@ namespace FenviRex
     /// Only EventID is in/out. ValueA and ValueB are input-only BSTRs, so a handler's changes to
     /// them are not sent back. EventID is an efvUpdate value, whose members are separate bits.
     /// </summary>
-    [TypeLibType((short)16)]
     [ComVisible(false)]
     public delegate void __FolderView_UpdateEventHandler([In] [Out] ref FenviRex.efvUpdate EventID, [In] [MarshalAs(UnmanagedType.BStr)] string ValueA, [In] [MarshalAs(UnmanagedType.BStr)] string ValueB);
 
     /// <summary>
     /// Takes no arguments, so a handler gets no scroll details from the event itself.
     /// </summary>
-    [TypeLibType((short)16)]
     [ComVisible(false)]
     public delegate void __FolderView_VScrollEventHandler();
 
@@ -166,6 +160,11 @@ namespace FenviRex
         [DispId(1610809370)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void EnsureVisible();
+
+        /// <summary>
+        /// The folder's full path, read by the program after a click in the tree.
+        /// </summary>
+        string FullPath { get; }
     }
 
     /// <summary>

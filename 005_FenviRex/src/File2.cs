@@ -108,6 +108,8 @@ namespace FenviRex
         [DispId(1610809370)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual void EnsureVisible();
+
+        public extern virtual string FullPath { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>

@@ -1616,12 +1616,11 @@ namespace FenviRex
         }
 
         /// <summary>
-        /// Runs Finalize directly, then calls SuppressFinalize so the garbage collector does not
-        /// run the finalizer for this object a second time.
+        /// Calls SuppressFinalize so the garbage collector does not run a finalizer for this
+        /// object.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
 

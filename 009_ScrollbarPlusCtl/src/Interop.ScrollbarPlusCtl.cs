@@ -823,7 +823,6 @@ namespace ScrollbarPlusCtl
 
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -839,11 +838,41 @@ namespace ScrollbarPlusCtl
     public interface _ScrollbarPlus
     {
         /// <summary>
-        /// Marked SpecialName and declared first so that About and the members after it keep their
-        /// slots.
+        /// The properties come first, with the DispIds AxScrollbarPlus gives them; hDC and hWnd
+        /// are read-only.
         /// </summary>
-        [SpecialName]
-        void _VtblGap7_482();
+        [DispId(1745027084)]
+        bool Redraw { get; set; }
+        [DispId(1745027083)]
+        bool SilentErrors { get; set; }
+        [DispId(1745027081)]
+        bool UseVisualStyles { get; set; }
+        [DispId(1745027080)]
+        int hDC { get; }
+        [DispId(-515)]
+        int hWnd { get; }
+        [DispId(-500)]
+        bool AutoSize { get; set; }
+        [DispId(-514)]
+        bool Enabled { get; set; }
+        [DispId(1745027079)]
+        VBRUN.MousePointerConstants MousePointer { get; set; }
+        [DispId(1745027078)]
+        stdole.StdPicture MouseIcon { get; set; }
+        [DispId(-520)]
+        CSLSBAppearanceConstants Appearance { get; set; }
+        [DispId(1745027077)]
+        int LargeChange { get; set; }
+        [DispId(1745027076)]
+        int SmallChange { get; set; }
+        [DispId(1745027075)]
+        int Value { get; set; }
+        [DispId(1745027074)]
+        int Max { get; set; }
+        [DispId(1745027073)]
+        int Min { get; set; }
+        [DispId(1745027072)]
+        CSLSBOrientationConstants Orientation { get; set; }
         /// <summary>
         /// -552 is the stock OLE dispatch ID for the About box, as -550 is for Refresh.
         /// </summary>
@@ -872,6 +901,42 @@ namespace ScrollbarPlusCtl
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-550)]
         void Refresh();
+    }
+
+    /// <summary>
+    /// The control's interface as a class type: CoClass lets new ScrollbarPlus() create a
+    /// ScrollbarPlusClass. It adds no members of its own.
+    /// </summary>
+    [ComImport]
+    [Guid("96FA2A53-B840-4FCF-A3A6-3028E177E941")]
+    [CoClass(typeof(ScrollbarPlusClass))]
+    public interface ScrollbarPlus : _ScrollbarPlus, __ScrollbarPlus_Event
+    {
+    }
+
+    /// <summary>
+    /// Subscription side of __ScrollbarPlus: an add_ and a remove_ method per event, as
+    /// __ScrollbarPlus_EventProvider implements them.
+    /// </summary>
+    [ComVisible(false)]
+    public interface __ScrollbarPlus_Event
+    {
+        void add_MouseExit(__ScrollbarPlus_MouseExitEventHandler handler);
+        void remove_MouseExit(__ScrollbarPlus_MouseExitEventHandler handler);
+        void add_MouseEnter(__ScrollbarPlus_MouseEnterEventHandler handler);
+        void remove_MouseEnter(__ScrollbarPlus_MouseEnterEventHandler handler);
+        void add_Resize(__ScrollbarPlus_ResizeEventHandler handler);
+        void remove_Resize(__ScrollbarPlus_ResizeEventHandler handler);
+        void add_MouseUp(__ScrollbarPlus_MouseUpEventHandler handler);
+        void remove_MouseUp(__ScrollbarPlus_MouseUpEventHandler handler);
+        void add_MouseMove(__ScrollbarPlus_MouseMoveEventHandler handler);
+        void remove_MouseMove(__ScrollbarPlus_MouseMoveEventHandler handler);
+        void add_MouseDown(__ScrollbarPlus_MouseDownEventHandler handler);
+        void remove_MouseDown(__ScrollbarPlus_MouseDownEventHandler handler);
+        void add_Scroll(__ScrollbarPlus_ScrollEventHandler handler);
+        void remove_Scroll(__ScrollbarPlus_ScrollEventHandler handler);
+        void add_Change(__ScrollbarPlus_ChangeEventHandler handler);
+        void remove_Change(__ScrollbarPlus_ChangeEventHandler handler);
     }
 
     /// <summary>
@@ -956,5 +1021,56 @@ namespace ScrollbarPlusCtl
         public virtual extern CSLSBHitTestConstants HitTest([In] int x, [In] int y);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-550)]
         public virtual extern void Refresh();
+        /// <summary>
+        /// The properties and the event subscriptions go to the COM object in the same way.
+        /// </summary>
+        [DispId(1745027084)]
+        public virtual extern bool Redraw { get; set; }
+        [DispId(1745027083)]
+        public virtual extern bool SilentErrors { get; set; }
+        [DispId(1745027081)]
+        public virtual extern bool UseVisualStyles { get; set; }
+        [DispId(1745027080)]
+        public virtual extern int hDC { get; }
+        [DispId(-515)]
+        public virtual extern int hWnd { get; }
+        [DispId(-500)]
+        public virtual extern bool AutoSize { get; set; }
+        [DispId(-514)]
+        public virtual extern bool Enabled { get; set; }
+        [DispId(1745027079)]
+        public virtual extern VBRUN.MousePointerConstants MousePointer { get; set; }
+        [DispId(1745027078)]
+        public virtual extern stdole.StdPicture MouseIcon { get; set; }
+        [DispId(-520)]
+        public virtual extern CSLSBAppearanceConstants Appearance { get; set; }
+        [DispId(1745027077)]
+        public virtual extern int LargeChange { get; set; }
+        [DispId(1745027076)]
+        public virtual extern int SmallChange { get; set; }
+        [DispId(1745027075)]
+        public virtual extern int Value { get; set; }
+        [DispId(1745027074)]
+        public virtual extern int Max { get; set; }
+        [DispId(1745027073)]
+        public virtual extern int Min { get; set; }
+        [DispId(1745027072)]
+        public virtual extern CSLSBOrientationConstants Orientation { get; set; }
+        public virtual extern void add_MouseExit(__ScrollbarPlus_MouseExitEventHandler handler);
+        public virtual extern void remove_MouseExit(__ScrollbarPlus_MouseExitEventHandler handler);
+        public virtual extern void add_MouseEnter(__ScrollbarPlus_MouseEnterEventHandler handler);
+        public virtual extern void remove_MouseEnter(__ScrollbarPlus_MouseEnterEventHandler handler);
+        public virtual extern void add_Resize(__ScrollbarPlus_ResizeEventHandler handler);
+        public virtual extern void remove_Resize(__ScrollbarPlus_ResizeEventHandler handler);
+        public virtual extern void add_MouseUp(__ScrollbarPlus_MouseUpEventHandler handler);
+        public virtual extern void remove_MouseUp(__ScrollbarPlus_MouseUpEventHandler handler);
+        public virtual extern void add_MouseMove(__ScrollbarPlus_MouseMoveEventHandler handler);
+        public virtual extern void remove_MouseMove(__ScrollbarPlus_MouseMoveEventHandler handler);
+        public virtual extern void add_MouseDown(__ScrollbarPlus_MouseDownEventHandler handler);
+        public virtual extern void remove_MouseDown(__ScrollbarPlus_MouseDownEventHandler handler);
+        public virtual extern void add_Scroll(__ScrollbarPlus_ScrollEventHandler handler);
+        public virtual extern void remove_Scroll(__ScrollbarPlus_ScrollEventHandler handler);
+        public virtual extern void add_Change(__ScrollbarPlus_ChangeEventHandler handler);
+        public virtual extern void remove_Change(__ScrollbarPlus_ChangeEventHandler handler);
     }
 }
