@@ -126,7 +126,7 @@ namespace Tests
 		{
 			PlayListMaster playListMaster = new PlayListMaster();
 			string name = "cysadex " + Guid.NewGuid().ToString();
-			string xml = "<PlayList><PlayListItem><Name>" + name + "</Name><Item><FN>a.avi</FN></Item><Item><FN>b.avi</FN></Item></PlayListItem></PlayList>";
+			string xml = "<PlayList><PlayListItem>" + new CYSADEX.ToolKit().CreateNodeXML("Name", name) + "<Item><FN>a.avi</FN></Item><Item><FN>b.avi</FN></Item></PlayListItem></PlayList>";
 			string used = string.Empty;
 			string message = string.Empty;
 			string folder = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists);
