@@ -13,6 +13,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Xml;
+using CYSADEX;
 
 namespace Clip
 {
@@ -59,7 +60,7 @@ namespace Clip
         /// One pipe-delimited pointer list per slot, indexed by the integer value of SortOrderType,
         /// so a Name sort (value 1) is stored at index 1.
         /// </summary>
-        public string[] SortFilter = new string[] { "", "", "", "" };
+        public string[] SortFilter = new string[] { "", "", "", "", "" };
         public int FormEdge_Thickness = 0;
         public int FormEdge_Popup_Thickness = 0;        
         public Clip.Components.PopupController PopUpControl = new Clip.Components.PopupController();
@@ -132,7 +133,7 @@ namespace Clip
             int ReturnX = 0;
             int ReturnY = 0;
 
-            ViewerProperty[] viewerPropertyArray = this.GlobalValues.DisplayModeDefined.LayoutList;
+            ViewerProperty[] viewerPropertyArray = this.GlobalValues.DisplayModeDefined.ViewerPropertyList;
             ViewerProperty viewerProperty = viewerPropertyArray[ViewPropertyPointer];            
 
             for (BuildCount = 0; BuildCount < viewerProperty.ColPlace; ++BuildCount)
@@ -160,7 +161,7 @@ namespace Clip
             int ReturnWidth = 0;
             int ReturnHeight = 0;
 
-            ViewerProperty[] viewerPropertyList = this.GlobalValues.DisplayModeDefined.LayoutList;
+            ViewerProperty[] viewerPropertyList = this.GlobalValues.DisplayModeDefined.ViewerPropertyList;
             ViewerProperty viewerProperty = viewerPropertyList[ViewPropertyPointer];
 
             for (BuildCount = viewerProperty.ColPlace;
@@ -388,6 +389,21 @@ namespace Clip
             }
         }
         
+        /// <summary>
+        /// Reads the main form's saved size and place from the AutoPopup block of Config.xml; the
+        /// default size of 801 is turned into a share of the desktop by checkMainFormSize.
+        /// </summary>
+        private void LoadMainFormSettings()
+        {
+            string xpath = Clip.Components.GlobalValues.CONST_AUTOPOPUP + "/";
+            int loadSizeWidth = this.GlobalValues.GetNodeDataInt(xpath + Clip.Components.GlobalValues.CONST_SIZEFORMWIDTH);
+            int loadSizeHeight = this.GlobalValues.GetNodeDataInt(xpath + Clip.Components.GlobalValues.CONST_SIZEFORMHEIGHT);
+            checkMainFormSize(ref loadSizeWidth, ref loadSizeHeight);
+            this.SizeMainForm_Auto = new Size(loadSizeWidth, loadSizeHeight);
+            this.LocationClipMain = new Point(this.GlobalValues.GetNodeDataInt(xpath + Clip.Components.GlobalValues.CONST_MAINFORMLOCATIONX),
+                                              this.GlobalValues.GetNodeDataInt(xpath + Clip.Components.GlobalValues.CONST_MAINFORMLOCATIONY));
+        }
+
         private void CalculateFormDeltas()
         {
             this.MainFormHeightDelta = this.MainForm.Size.Height - this.MainForm.ClientSize.Height;

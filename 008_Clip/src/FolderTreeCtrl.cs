@@ -511,8 +511,6 @@ namespace Clip
             this.Controls.SetChildIndex(this.pbTab, 0);
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.ctrlFolderView, 0);
-            this.Controls.SetChildIndex(this.tabButtonLeft, 0);
-            this.Controls.SetChildIndex(this.tabButtonRight, 0);
             ((System.ComponentModel.ISupportInitialize)(this.ctrlFolderView)).EndInit();
             this.ResumeLayout(false);
 

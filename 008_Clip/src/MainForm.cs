@@ -228,6 +228,18 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 		}
 
 
+		/// <summary>
+		/// Builds the designer parts, the top drop-down and the runtime panes, then hooks the
+		/// message filter that closes the drop-down.
+		/// </summary>
+		public MainForm()
+		{
+			InitializeComponent();
+			this.menuDropDownTop = new Clip.CustomControls.Mini.DropDownMenuTop();
+			InitializeCustomControls();
+			Application.AddMessageFilter(this);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			// Managed cleanup runs only when disposing; the container owns the designer-created
@@ -721,24 +733,24 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 
 		/// <summary>
 		/// Runs the UserForo check with a ZFD1 key and maps its state to a code that MainForm_Load
-		/// reads: 110 on PASS (this also sets GlobalValues.Activated), 120 on FAIL, and 100 for
-		/// ERROR or any other state. Exceptions propagate to the catch in MainForm_Load.
+		/// reads: 110 on Purchased (this also sets GlobalValues.Activated), 120 on TrialPeriod, and
+		/// 100 for any other state. Exceptions propagate to the catch in MainForm_Load.
 		/// </summary>
 		private int ForoCheck()
 		{
 			int result = 100;
 			UserForo userChecks = new UserForo(303030);
 			ZFD1 mainKey = new ZFD1();
-			UserForo.CSTUIF stateCheck = UserForo.CSTUIF.ERROR;
+			UserForo.CSTUIF stateCheck = UserForo.CSTUIF.Invalid;
 
 			userChecks.SetKey(mainKey);
 			stateCheck = userChecks.CheckIn();
-			if (stateCheck == UserForo.CSTUIF.PASS)
+			if (stateCheck == UserForo.CSTUIF.Purchased)
 			{
 				result = 110;
 				this.clipMaster.GlobalValues.Activated = true;
 			}
-			else if (stateCheck == UserForo.CSTUIF.FAIL)
+			else if (stateCheck == UserForo.CSTUIF.TrialPeriod)
 				result = 120;
 
 			return result;
@@ -1013,6 +1025,25 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 		}
 
 		/// <summary>
+		/// Turns the tracked rectangle into the ends of the rubber-band line of a control bar.
+		/// </summary>
+		private void startEndPoint(System.Drawing.Rectangle rect, out System.Drawing.Point start, out System.Drawing.Point end, bool horiz)
+		{
+			// A horizontal line runs along the bottom of the rectangle, a vertical one down its
+			// right side.
+			if (horiz)
+			{
+				start = new Point(rect.Left, rect.Bottom);
+				end = new Point(rect.Right, rect.Bottom);
+			}
+			else
+			{
+				start = new Point(rect.Right, rect.Top);
+				end = new Point(rect.Right, rect.Bottom);
+			}
+		}
+
+		/// <summary>
 		/// Starts a control-bar drag: clears the tracked sizes and draws a line from a zero-size
 		/// rectangle. XOR drawing means drawing the same line again removes it, so each draw must
 		/// be paired with a matching one.
@@ -1092,9 +1123,11 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 				this.objControl.DoControlBarAction(Clip.Components.ObjectControl.ControlBarActionType.ColBar0,
 					frmWidth - edgeThickness - folderTreeViewer.Width - cbVertical0.Width, 0);
 			}
-			// Zeroing here keeps the next drag from redrawing a line that is no longer on screen.
-			frmWidth = 0;
-			frmHeight = 0;
+			// The tracked size goes back to the form's, so a later grip click applies the current
+			// size; zeroing the last sizes keeps the next drag from redrawing a line that is no
+			// longer on screen.
+			frmWidth = this.Width;
+			frmHeight = this.Height;
 			frmLastWidth = 0;
 			frmLastHeight = 0;
 

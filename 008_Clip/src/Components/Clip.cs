@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Diagnostics;
-using GenericClass;
 using CYSADEX;
 using CYSADEX.Components;
 using CYSADEX.Components.InterProcess;

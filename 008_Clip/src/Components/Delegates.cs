@@ -1,7 +1,5 @@
 /*
  * Declares callback signatures for main-form, popup, thumbnail and playlist notifications.
- * System.IO is not imported, so FileInfo resolves to a type visible through these usings, not
- * necessarily System.IO.FileInfo.
  */
 using System;
 using System.Drawing;
@@ -18,7 +16,7 @@ namespace Clip.Components
 	/// </summary>
 	public delegate void OnDoMoveMainFormHandler(int AttachedPopupLeft, int AttachedPopupTop);
   public delegate void OnReceiveAttachedPopupNotVisibleEvent(bool visible);
-  public delegate void OnReceivedFromPopupNewThumbEvent(FileInfo fileInfo);
+  public delegate void OnReceivedFromPopupNewThumbEvent(CYSADEX.Clips.FileInfo fileInfo);
   public delegate void OnReadyToDoInitialThumbViewerLoad(object sender, EventArgs e);
   /// <summary>
   /// Each update carries the file name, image and duration as a double, with width and height

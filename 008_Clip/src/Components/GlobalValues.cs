@@ -13,6 +13,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Xml;
 using System.Text;
+using CYSADEX;
 
 namespace Clip.Components
 {
@@ -165,8 +166,8 @@ namespace Clip.Components
 			DisplayModeDefined.RowCount			= 3;
 			// 1 Auto Popup
 			string xpath						= CONST_AUTOPOPUP;
-			DisplayModeDefined.ColSizeList		= new int[2] {GetNodeDataInt(xpath + "/" + "Col0"), GetNodeDataInt(xpath + "/" + "Col1")} ;
-			DisplayModeDefined.RowSizeList		= new int[3] {GetNodeDataInt(xpath + "/" + "Row0"), GetNodeDataInt(xpath + "/" + "Row1"), GetNodeDataInt(xpath + "/" + "Row2")} ;
+			DisplayModeDefined.ColSizeList		= new float[2] {GetNodeDataInt(xpath + "/" + "Col0"), GetNodeDataInt(xpath + "/" + "Col1")} ;
+			DisplayModeDefined.RowSizeList		= new float[3] {GetNodeDataInt(xpath + "/" + "Row0"), GetNodeDataInt(xpath + "/" + "Row1"), GetNodeDataInt(xpath + "/" + "Row2")} ;
 		}
 
 		/// <summary>

@@ -83,11 +83,11 @@ namespace Clip.Components
 			// When the Main Window is made display mode setup and first time form setup.
 
 			// Initial Settings for selected mode
-			colWidth[0]		= this.ClipMaster.GlobalValues.DisplayModeDefined.ColSizeList[0];
+			colWidth[0]		= (int)this.ClipMaster.GlobalValues.DisplayModeDefined.ColSizeList[0];
 			colWidth[1]		= -1;
 
 			rowHeight[0]	= HeaderPanelCtrl.Height;
-			rowHeight[1]	= this.ClipMaster.GlobalValues.DisplayModeDefined.RowSizeList[1];
+			rowHeight[1]	= (int)this.ClipMaster.GlobalValues.DisplayModeDefined.RowSizeList[1];
 			rowHeight[2]	= -1;
 
 			this.ClipMaster.GlobalValues.CreateDisplayModeData();
@@ -107,6 +107,28 @@ namespace Clip.Components
 		public void DoResize(Size NewSize)
 		{
 			this.ClipMaster.ClipMainNewSize(NewSize);
+			SetupMainForm_AutoPopupView();
+		}
+
+		/// <summary>
+		/// Applies a control-bar drag: ColBar0 widens the folder column by x and RowBar0 deepens
+		/// the upper row by y (negative values shrink them). The new sizes also go into
+		/// DisplayModeDefined, which is saved at shutdown, and the layout runs again.
+		/// </summary>
+		public void DoControlBarAction(ControlBarActionType CBA, int x, int y)
+		{
+			switch(CBA)
+			{
+				case ControlBarActionType.ColBar0:
+					colWidth[0]		+= x;
+					this.ClipMaster.GlobalValues.DisplayModeDefined.ColSizeList[0] = colWidth[0];
+					break;
+
+				case ControlBarActionType.RowBar0:
+					rowHeight[1]	+= y;
+					this.ClipMaster.GlobalValues.DisplayModeDefined.RowSizeList[1] = rowHeight[1];
+					break;
+			}
 			SetupMainForm_AutoPopupView();
 		}
 		#endregion

@@ -17,9 +17,6 @@ using CYSADEX;
 using CYSADEX.Components;
 using CYSADEX.Components.InterProcess;
 using CYSADEX.Components.InterProcess.Win32;
-using CYSADEX.Components.Windows;
-using CYSADEX.Components.Windows.Net;
-using CYSADEX.Components.Windows.UI.Controls;
 
 namespace Clip.Components
 {
@@ -132,7 +129,7 @@ namespace Clip.Components
 			copyData = new CopyData();
 			copyData.AssignHandle(handel);
 			copyData.Channels.Add("DataClassVP");
-			copyData.DataReceived += new DataReceivedEventHandler(InterProcess_CopyData_DataReceived);
+			copyData.DataReceived += new CYSADEX.Components.InterProcess.Win32.DataReceivedEventHandler(InterProcess_CopyData_DataReceived);
 		}
 
 		public void CloseAllPopups()
@@ -480,7 +477,7 @@ namespace Clip.Components
 
 		#region CopyData IPC
 
-		private void InterProcess_CopyData_DataReceived(object sender, DataReceivedEventArgs e)
+		private void InterProcess_CopyData_DataReceived(object sender, CYSADEX.Components.InterProcess.Win32.DataReceivedEventArgs e)
 		{
 			// Only messages on the channel registered in PopupController_LoadCopyData are handled;
 			// the payload is cast without a type check.

@@ -268,8 +268,6 @@ namespace Clip.CustomControls
             this.Controls.SetChildIndex(this.pbLeftEndTab_0A, 0);
             this.Controls.SetChildIndex(this.pbLeftEndTab_0B, 0);
             this.Controls.SetChildIndex(this.pbLeftEndTab_0C, 0);
-            this.Controls.SetChildIndex(this.tabButtonLeft, 0);
-            this.Controls.SetChildIndex(this.tabButtonRight, 0);
 
             this.ResumeLayout(false);
 

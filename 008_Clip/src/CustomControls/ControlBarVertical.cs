@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.Drawing; 
 using CYSADEX.CustomControls;
 
-using AXSP;
-using AXSP.BasicCtrls;
 namespace Clip.CustomControls
 {
 	public class ControlBarVertical : BaseCtrl
@@ -376,8 +374,6 @@ namespace Clip.CustomControls
 			this.Controls.SetChildIndex(this.pbLeftEndTab_0A, 0);
 			this.Controls.SetChildIndex(this.pbLeftEndTab_0B, 0);
 			this.Controls.SetChildIndex(this.pbLeftEndTab_0C, 0);
-			this.Controls.SetChildIndex(this.tabButtonLeft, 0);
-			this.Controls.SetChildIndex(this.tabButtonRight, 0);
 			this.ResumeLayout(false);
 		}
 

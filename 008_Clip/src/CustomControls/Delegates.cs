@@ -16,14 +16,9 @@ namespace Clip.CustomControls {
 	/// namespace is imported.
 	/// </summary>
 	public delegate void OnSelectThumbTextBoxEvent(object sender, EditableTextBox.TextBoxStateType newState);
-  public delegate void OnFolderDoubleClickEvent(string newDirectory);
 	public delegate void OnKillInplacePlayerHandler();
 	public delegate void ClickThumbPicVideoHandler(string filePathName);
   public delegate void OnHistoryActiveFolderChangeEvent(string newFolderPath);
-  /// <summary>
-  /// A single bool named back is the only argument, and no folder path is passed.
-  /// </summary>
-  public delegate void OnHistoryButtonClickEvent(bool back);
 	public delegate void OnExpandContractEvent(Object sender, EventArgs e);
 	public delegate void OnPopUpVideoHandler(string filePathName);
 	public delegate void OnPopUpCloseHandler(Object sender, EventArgs e);

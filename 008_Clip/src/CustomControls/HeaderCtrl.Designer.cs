@@ -948,8 +948,6 @@ namespace Clip.CustomControls
             this.Controls.SetChildIndex(this.pbPoupMulti_1, 0);
             this.Controls.SetChildIndex(this.pbPoupOneActive, 0);
             this.Controls.SetChildIndex(this.pbPoupMultiActive, 0);
-            this.Controls.SetChildIndex(this.tabButtonLeft, 0);
-            this.Controls.SetChildIndex(this.tabButtonRight, 0);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
 

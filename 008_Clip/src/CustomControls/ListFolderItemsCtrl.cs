@@ -457,7 +457,7 @@ namespace Clip.CustomControls
 
 						fileFolderItem = new ListFileItemCtrl();
 						fileFolderItem.FileName = SubFolderItem.FolderName;
-						fileFolderItem.FolderPath = SubFolderItem.FolderPath;
+						fileFolderItem.FolderPath = SubFolderItem.FolderPath + @"\";
 
 						try
 						{

@@ -1070,8 +1070,6 @@ namespace Clip.CustomControls
 			Controls.SetChildIndex(pbOpenSelected_AP0, 0);
 			Controls.SetChildIndex(pbOpenSelected_AP1, 0);
 			Controls.SetChildIndex(pbOpenSelected_AP2, 0);
-			Controls.SetChildIndex(tabButtonLeft, 0);
-			Controls.SetChildIndex(tabButtonRight, 0);
 			OuterPanel.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(axScrollbarPlus1)).EndInit();
 			pnlMainControls.ResumeLayout(false);

@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using CYSADEX;
 
 using CYSADEX.Clips;
-using Fodor;
 
 using Clip.Components;
 using Clip.CustomControls.Mini;
@@ -64,7 +63,7 @@ namespace Clip.CustomControls
         /// These four children are created here; positionAllElements places them, and
         /// updatePlayPauseImage picks the images bmPlayPause shows.
         /// </summary>
-        private EditableTextBoxThumb ETBox = new EditableTextBoxThumb();
+        private EditableTextBox ETBox = new EditableTextBox();
         private BitmapButton bmPopup = new BitmapButton();
         private BitmapButton bmPopupNew = new BitmapButton();
         private BitmapButton bmPlayPause = new BitmapButton();
@@ -503,6 +502,47 @@ namespace Clip.CustomControls
         }
 
         /// <summary>
+        /// Adds the thumbnail picture, the name box and the three buttons below the designer
+        /// children and wires them; the buttons and the picture stay hidden until LoadThumbImage.
+        /// </summary>
+        private void InitializeControls()
+        {
+            this.pictureBox.Visible = false;
+            this.pictureBox.Click += new System.EventHandler(this.pictureBox_Click);
+            this.Controls.Add(this.pictureBox);
+
+            this.ETBox.Location = new System.Drawing.Point(4, 110);
+            this.ETBox.Size = new System.Drawing.Size(this.Width - 8, 16);
+            this.ETBox.Visible = false;
+            this.ETBox.OnSelectTextBox += new OnSelectTextBoxEvent(this.ETBox_OnSelectTextBox);
+            this.Controls.Add(this.ETBox);
+
+            this.bmPopupNew.LoadButtonImage(pbNewPopup0.Image);
+            this.bmPopupNew.ImageRollover[0] = pbNewPopup0.Image;
+            this.bmPopupNew.ImageRollover[1] = pbNewPopup0.Image;
+            this.bmPopupNew.ImageRollover[2] = pbNewPopup0.Image;
+            this.bmPopupNew.ImageRollover[3] = pbNewPopup1.Image;
+            this.bmPopupNew.ImageRollover[4] = pbNewPopup0.Image;
+
+            this.bmPopup.LoadButtonImage(pbPopupAdd0.Image);
+            this.bmPopup.ImageRollover[0] = pbPopupAdd0.Image;
+            this.bmPopup.ImageRollover[1] = pbPopupAdd0.Image;
+            this.bmPopup.ImageRollover[2] = pbPopupAdd0.Image;
+            this.bmPopup.ImageRollover[3] = pbPopupAdd1.Image;
+            this.bmPopup.ImageRollover[4] = pbPopupAdd0.Image;
+
+            this.updatePlayPauseImage(true);
+
+            foreach (BitmapButton bm in new BitmapButton[] { this.bmPopupNew, this.bmPopup, this.bmPlayPause })
+            {
+                bm.Visible = false;
+                bm.Click += new System.EventHandler(this.bmButton_Click);
+                this.Controls.Add(bm);
+            }
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ListVideoThumbItemCtrl_Paint);
+        }
+
+        /// <summary>
         /// Play true loads the play images, false loads the pause images. All five rollover slots
         /// get the On image except slot 3, which gets the Over image.
         /// </summary>
@@ -680,7 +720,7 @@ namespace Clip.CustomControls
         /// splits at the first pipe into width "640" and height "480". UpdateToolTips runs even
         /// when the file does not match.
         /// </summary>
-        private void ThumbImageHasArrived(FileInfo FI)
+        private void ThumbImageHasArrived(CYSADEX.Clips.FileInfo FI)
         {
             if ((filePath.ToLower() + fileName.ToLower()) == (FI.FilePath.ToLower() + FI.FileName.ToLower()))
             {
@@ -704,7 +744,7 @@ namespace Clip.CustomControls
 
         /// <summary>
         /// A 1x1 or 2x2 image is treated as a read-error marker. It becomes a blank maxWidth by
-        /// maxHeight bitmap with a red "[X]", and CCIT is set to IMAGEREADERROR or IMAGEREADERROR2.
+        /// maxHeight bitmap with a red "[X]", and CCIT is set to VideoFileNotFound or ThumbGenFailed.
         /// Otherwise a zero bound keeps the original size, and any other bounds go to
         /// GetSizedImageWideThumb.
         /// </summary>
@@ -714,7 +754,7 @@ namespace Clip.CustomControls
             Bitmap TempBitmap;
             string xMark = string.Empty;
             CCIT = new ThumbnailObj.ClipsCheckImageType();
-            CCIT = ThumbnailObj.ClipsCheckImageType.OKAY;
+            CCIT = ThumbnailObj.ClipsCheckImageType.ImageOK;
 
             if (img.Width == 2 && img.Height == 2 || img.Width == 1 && img.Height == 1)
             {
@@ -723,12 +763,12 @@ namespace Clip.CustomControls
                 if (img.Width == 1 && img.Height == 1)
                 {
                     xMark = "[X]";
-                    CCIT = ThumbnailObj.ClipsCheckImageType.IMAGEREADERROR;
+                    CCIT = ThumbnailObj.ClipsCheckImageType.VideoFileNotFound;
                 }
                 else if (img.Width == 2 && img.Height == 2)
                 {
                     xMark = "[X]";
-                    CCIT = ThumbnailObj.ClipsCheckImageType.IMAGEREADERROR2;
+                    CCIT = ThumbnailObj.ClipsCheckImageType.ThumbGenFailed;
                 }
 
                 Graphics g = Graphics.FromImage(TempBitmap);

@@ -19,10 +19,6 @@ namespace Clip.CustomControls.Mini
 	public delegate void OnExpandOrCollapsePlayListEvent(int index, bool expand);
 	public delegate void OnExpandClickEvent(Object sender, EventArgs e);
   public delegate void OnVideoClipsUpdateEvent(int theIndex);
-  /// <summary>
-  /// Unlike OnSelectThumbTextBoxEvent, this identifies the text box by index rather than by sender.
-  /// </summary>
-  public delegate void OnSelectTextBoxEvent(int index, EditableTextBox.TextBoxStateType newState);
 	public delegate void OnTopMenuAction(ClipMaster.TopMenuActionsType ActionType);
 	public delegate void OnSortActionEvent(FolderSectionInfoBar.SortActiveType ST);
 	public delegate void OnGoToSourceDirectoryHandler(string folderPath);

@@ -20,7 +20,6 @@ using Clip;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Permissions;
-using IC.FolderView;
 using Clip.Components;
 using CYSADEX.Clips;
 using System.Threading;
