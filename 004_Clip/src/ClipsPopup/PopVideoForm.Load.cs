@@ -22,7 +22,11 @@ namespace ClipsPopup
 			// The main window does not quote the argument string, so a path with spaces arrives
 			// as several arguments; joining them with a space gives the string back.
 			string[] args = Environment.GetCommandLineArgs();
-			string argLine = string.Join(" ", args, 1, args.Length - 1);
+			startPopup(string.Join(" ", args, 1, args.Length - 1));
+		}
+
+		private void startPopup(string argLine)
+		{
 			string[] fields = argLine.Split('|');
 			string mode = (fields.Length > 1) ? fields[1] : string.Empty;
 
