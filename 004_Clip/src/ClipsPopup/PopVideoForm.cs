@@ -2110,7 +2110,7 @@ namespace ClipsPopup
 				
 				try
 				{
-					snapShot_Image.Save(snapShotFilePath2, System.Drawing.Imaging.ImageFormat.Jpeg);
+					snapShot_Image.Save(snapShotFilePath2.Replace('\\', System.IO.Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				catch
 				{}

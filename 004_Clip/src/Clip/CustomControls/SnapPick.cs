@@ -637,7 +637,7 @@ namespace Clip.CustomControls
 						
 						try
 						{
-							spThumb.ImageFullSizeSnapShot.Save(folderBrowserDialog1.SelectedPath + @"\" + spThumb.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+							spThumb.ImageFullSizeSnapShot.Save(System.IO.Path.Combine(folderBrowserDialog1.SelectedPath, spThumb.FileName), System.Drawing.Imaging.ImageFormat.Jpeg);
 						}
 						catch
 						{
