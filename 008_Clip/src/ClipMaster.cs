@@ -80,7 +80,8 @@ namespace Clip
         }
 
         /// <summary>
-        /// Returns a path that starts with a backslash and is meant to be appended to a folder;
+        /// Returns a path that starts with a separator (the platform's, so that the started program
+        /// finds its own folder under Mono) and is meant to be appended to a folder;
         /// devMode adds a subfolder named after the program.
         /// </summary>
         public string PathClipsPopup
@@ -89,7 +90,7 @@ namespace Clip
             {
                 string toReturn;
                 if (devMode) { toReturn = @"\ClipsPopup\ClipsPopup.exe"; }
-                else { toReturn = @"\ClipsPopup.exe"; }
+                else { toReturn = System.IO.Path.DirectorySeparatorChar + "ClipsPopup.exe"; }
                 return toReturn;
             }
         }
@@ -100,7 +101,7 @@ namespace Clip
             {
                 string toReturn;
                 if (devMode) { toReturn = @"\ClipsStartup\ClipsStartup.exe"; }
-                else { toReturn = @"\ClipsStartup.exe"; }
+                else { toReturn = System.IO.Path.DirectorySeparatorChar + "ClipsStartup.exe"; }
                 return toReturn;
             }
         }
@@ -111,7 +112,7 @@ namespace Clip
             {
                 string toReturn;
                 if (devMode) { toReturn = @"\ClipsThumbGen\ThumbGenerator.exe"; }
-                else { toReturn = @"\ThumbGenerator.exe"; }
+                else { toReturn = System.IO.Path.DirectorySeparatorChar + "ThumbGenerator.exe"; }
                 return toReturn;
             }
         }
@@ -390,8 +391,9 @@ namespace Clip
         }
         
         /// <summary>
-        /// Reads the main form's saved size and place from the AutoPopup block of Config.xml; the
-        /// default size of 801 is turned into a share of the desktop by checkMainFormSize.
+        /// Reads the main form's saved size and place from the AutoPopup block of Config.xml, and
+        /// the saved folder that ObjectControl.Initialize opens; the default size of 801 is turned
+        /// into a share of the desktop by checkMainFormSize.
         /// </summary>
         private void LoadMainFormSettings()
         {
@@ -402,6 +404,7 @@ namespace Clip
             this.SizeMainForm_Auto = new Size(loadSizeWidth, loadSizeHeight);
             this.LocationClipMain = new Point(this.GlobalValues.GetNodeDataInt(xpath + Clip.Components.GlobalValues.CONST_MAINFORMLOCATIONX),
                                               this.GlobalValues.GetNodeDataInt(xpath + Clip.Components.GlobalValues.CONST_MAINFORMLOCATIONY));
+            this.GlobalValues.FolderCurrentPath = this.GlobalValues.GetNodeDataString(Clip.Components.GlobalValues.CONST_FOLDERCURRENTPATH);
         }
 
         private void CalculateFormDeltas()

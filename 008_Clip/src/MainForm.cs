@@ -235,6 +235,9 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 		public MainForm()
 		{
 			InitializeComponent();
+			// The layout is done by hand in pixels; Mono's font metrics differ from the designer's
+			// AutoScaleBaseSize, and scaling at Load would stretch every pane past the form.
+			this.AutoScale = false;
 			this.menuDropDownTop = new Clip.CustomControls.Mini.DropDownMenuTop();
 			InitializeCustomControls();
 			Application.AddMessageFilter(this);

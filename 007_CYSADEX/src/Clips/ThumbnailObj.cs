@@ -148,6 +148,7 @@ namespace CYSADEX.Clips
         }
         public void NewThumbnailCreated(FileInfo fileInfoItem)
         {
+            if (OnReceivedImageFromThumbGen != null)
             OnReceivedImageFromThumbGen(fileInfoItem);
         }
 
