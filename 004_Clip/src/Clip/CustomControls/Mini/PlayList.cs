@@ -1728,6 +1728,8 @@ namespace Clip.CustomControls.Mini
                         {
                             this.playlistName = fileName;
                         }
+                        // Named with its extension, as a loaded playlist is, so rewrites reach the file.
+                        this.playlistName = this.playlistName + ".clpl";
 
                         this.OnNewPlayList.Invoke(this.playlistName);
                         this.dirtyPlaylist = false;
