@@ -32,7 +32,8 @@ namespace Clip.CustomControls.Mini
 
 		/// <summary>
 		/// Raised with the new and the old text when an edit ends, that is when the state goes from
-		/// Editing back to Display (Enter in the text box or the owner setting the state).
+		/// Selected or Editing (both show the text box) back to Display: Enter in the text box or
+		/// the owner setting the state.
 		/// </summary>
 		public event OnSaveEditHandler OnSaveEdit;
 
@@ -137,7 +138,7 @@ namespace Clip.CustomControls.Mini
 
 		private void textBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if ((e.KeyCode == Keys.Enter) && (this.TextBoxState == TextBoxStateType.Editing))
+			if ((e.KeyCode == Keys.Enter) && (this.TextBoxState != TextBoxStateType.Display))
 			{
 				e.Handled = true;
 				this.TextBoxState = TextBoxStateType.Display;
@@ -230,7 +231,7 @@ namespace Clip.CustomControls.Mini
 			get { return textBoxState; }
 			set
 			{   
-				bool editEnded = (textBoxState == TextBoxStateType.Editing) && (value == TextBoxStateType.Display);
+				bool editEnded = (textBoxState != TextBoxStateType.Display) && (value == TextBoxStateType.Display);
 				string oldText = displayText;
 				textBoxState = value;                  
 				// Returning to Display copies the typed text into displayText so the label paints
