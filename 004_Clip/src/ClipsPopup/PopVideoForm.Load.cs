@@ -73,6 +73,10 @@ namespace ClipsPopup
 				{
 					StateCycle = PopVideoForm.StateOfCycleType.NoCycling;
 				}
+				mainPlayerControl.UpdateCycleButtons(stateCycle == PopVideoForm.StateOfCycleType.CycleActiveClip, stateCycle == PopVideoForm.StateOfCycleType.CyclePlayList);
+				updateCycleButtons(stateCycle == PopVideoForm.StateOfCycleType.CycleActiveClip, stateCycle == PopVideoForm.StateOfCycleType.CyclePlayList);
+				// The cycle timer moves on in CyclePlayList and switches itself off in the other modes.
+				timerCycleCheck.Enabled = true;
 			}
 
 			copyData = new CYSADEX.Components.InterProcess.Win32.CopyData();
