@@ -58,15 +58,22 @@ namespace Tests
 			CopyData vpOnly = new CopyData();
 			vpOnly.AssignHandle(form.Handle);
 			vpOnly.Channels.Add("DataClassVP");
+			// Other test runs on the machine share the channels: only this run's session counts.
+			string session = Guid.NewGuid().ToString();
 			List<object> received = new List<object>();
 			List<object> receivedVPOnly = new List<object>();
 			int threadId = -1;
-			both.DataReceived += delegate(object sender, DataReceivedEventArgs e) { received.Add(e.Data); threadId = Thread.CurrentThread.ManagedThreadId; };
-			vpOnly.DataReceived += delegate(object sender, DataReceivedEventArgs e) { receivedVPOnly.Add(e.Data); };
+			both.DataReceived += delegate(object sender, DataReceivedEventArgs e)
+			{
+				if (ofSession(e.Data, session)) { received.Add(e.Data); threadId = Thread.CurrentThread.ManagedThreadId; }
+			};
+			vpOnly.DataReceived += delegate(object sender, DataReceivedEventArgs e) { if (ofSession(e.Data, session)) { receivedVPOnly.Add(e.Data); } };
 
-			Process peer = Process.Start(new ProcessStartInfo("mono", "\"" + BinPath("CopyDataPeer.exe") + "\"") { UseShellExecute = false });
+			Process peer = Process.Start(new ProcessStartInfo("mono", "\"" + BinPath("CopyDataPeer.exe") + "\" " + session) { UseShellExecute = false });
 			Assert.True(Pump(() => received.Count >= 2));
-			both.Channels["DataClass1"].Send(new DataClass1("Echo"));
+			DataClass1 echo = new DataClass1("Echo");
+			echo.SessionID = session;
+			both.Channels["DataClass1"].Send(echo);
 			Assert.True(Pump(() => received.Count >= 3));
 			Assert.True(peer.WaitForExit(10000));
 			both.Channels.Clear();
@@ -81,6 +88,12 @@ namespace Tests
 			Assert.Equal(Thread.CurrentThread.ManagedThreadId, threadId);
 			Assert.Single(receivedVPOnly);
 			Assert.IsType<DataClassVP>(receivedVPOnly[0]);
+		}
+
+		private static bool ofSession(object data, string session)
+		{
+			return (data is DataClass1 && ((DataClass1)data).SessionID == session) ||
+				(data is DataClassVP && ((DataClassVP)data).GUID_Session == session);
 		}
 
 		[Fact]

@@ -27,8 +27,9 @@ namespace Tests
 			Form form = new Form();
 			ThumbnailObj thumbnailObj = new ThumbnailObj();
 			thumbnailObj.LoadCopyData_InterProcess(form.Handle);
+			// Other test runs on the machine share the channel: only answers for this folder count.
 			List<FileInfo> received = new List<FileInfo>();
-			thumbnailObj.OnReceivedImageFromThumbGen += delegate(FileInfo fileInfo) { received.Add(fileInfo); };
+			thumbnailObj.OnReceivedImageFromThumbGen += delegate(FileInfo fileInfo) { if (fileInfo.FilePath == folder + "\\") { received.Add(fileInfo); } };
 			try
 			{
 				thumbnailObj.RequestThumbnail(folder + "\\", "clip.avi");
@@ -38,10 +39,11 @@ namespace Tests
 				Assert.True(File.Exists(Path.Combine(folder, "[~]", "clip.avi.jpg")));
 
 				// Answered from the [~] cache, before any message could come back.
+				int count = received.Count;
 				thumbnailObj.RequestThumbnail(folder + "\\", "clip.avi");
-				Assert.Equal(2, received.Count);
-				Assert.Equal(2.0, received[1].Duration, 1);
-				Assert.Equal("320|240", received[1].Dimensions);
+				Assert.Equal(count + 1, received.Count);
+				Assert.Equal(2.0, received[count].Duration, 1);
+				Assert.Equal("320|240", received[count].Dimensions);
 
 				thumbnailObj.RequestThumbnail(folder + "\\", "gone.avi");
 				Assert.True(Cysadex.Pump(() => received.Exists(f => f.FileName == "gone.avi")));
