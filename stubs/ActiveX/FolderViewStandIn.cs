@@ -160,6 +160,10 @@ namespace StandIns
         /// </summary>
         private TreeNode FindNode(string path)
         {
+            if (path.Length == 0)
+            {
+                return null;
+            }
             string full = Path.GetFullPath(path.Replace('\\', Path.DirectorySeparatorChar));
             string rootPath = Path.GetPathRoot(full);
             TreeNode found = null;
