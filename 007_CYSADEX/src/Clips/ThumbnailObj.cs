@@ -179,7 +179,7 @@ namespace CYSADEX.Clips
                 {
                     File.Delete(thePathFileToImageCache);
                 }
-                imgThumb.Save(thePathFileToImageCache, System.Drawing.Imaging.ImageFormat.Jpeg);
+                imgThumb.Save(thePathFileToImageCache.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
                 if (File.Exists(thePathFileToImageCache))
                 {
                     File.SetAttributes(thePathFileToImageCache, FileAttributes.Hidden);
