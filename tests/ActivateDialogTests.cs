@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using NORRIMEX;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The Activate dialog as the header's Help menu opens it. Mono reads MONO_REGISTRY_PATH once,
+	/// at the first registry access, so a blank temporary store is set unless one is set already.
+	/// </summary>
+	public class ActivateDialogTests
+	{
+		static ActivateDialogTests()
+		{
+			if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+			{
+				string store = Path.Combine(Path.GetTempPath(), "clips-registry-" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(store);
+				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+			}
+		}
+
+		static UserForo.CSTUIF state()
+		{
+			UserForo foro = new UserForo(303030);
+			foro.SetKey(new ZFD1());
+			return foro.CheckIn();
+		}
+
+		[Fact]
+		public void WrongKeyIsRefusedAndTheTrialStays()
+		{
+			Assert.Equal(UserForo.CSTUIF.TrialPeriod, state());
+			bool activated = false;
+			using (Clip.Popup.frmActivate form = new Clip.Popup.frmActivate())
+			{
+				form.OnActivationSuccess += delegate { activated = true; };
+				form.Show();
+				form.Controls["tbKeyCode"].Text = "ABCD-1234-WXYZ-0000";
+				((Button)form.Controls["btnActivate"]).PerformClick();
+				Assert.Contains("not valid", form.Controls["lblMessage"].Text);
+			}
+			Assert.False(activated);
+			Assert.Equal(UserForo.CSTUIF.TrialPeriod, state());
+		}
+	}
+}
