@@ -75,7 +75,8 @@ namespace Tests
 			Stopwatch sw = Stopwatch.StartNew();
 			while (!done() && sw.ElapsedMilliseconds < ms)
 			{
-				Application.DoEvents();
+				// A main window running beside the tests answers every call-back, with an empty list.
+				try { Application.DoEvents(); } catch (System.Xml.XmlException) { }
 				Thread.Sleep(10);
 			}
 			return done();
