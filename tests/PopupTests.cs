@@ -207,13 +207,16 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P4_VolumeSliderAndMuteButtonReachThePlayer()
+		public void P4_VolumeSliderAndMuteButtonReachThePlayerAndTheMainWindow()
 		{
+			var received = Listen();
 			StartPlaying();
+			Panel.CtrlVolume.TrackBar_Value = 0;
 			Call(form, "CtrlVolume_OnSliderChange", 0);
 			Assert.Equal(-3000, Player.Volume);
 			Call(Panel, "controlButton_Click", Get<object>(Panel, "bmMute"), EventArgs.Empty);
 			Assert.True(Player.Mute);
+			Assert.True(Pump(() => received.Exists(d => d.CommandLine == "[RoamingGetLocationInfoPopup]" && d.Mute && d.Volume == 0)));
 			Call(Panel, "controlButton_Click", Get<object>(Panel, "bmMute"), EventArgs.Empty);
 			Assert.False(Player.Mute);
 		}
