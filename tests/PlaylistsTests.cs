@@ -121,7 +121,7 @@ namespace Tests
 
 			List<PLMItemVideo> tiles = find<PLMItemVideo>(item);
 			click(tiles.Find(t => t.FileName == "a.avi"), ">");
-			answer("a.avi", "b.avi", "c.avi");
+			answer("a.avi", "a.avi", "b.avi", "c.avi");
 			Assert.Equal("b.avi,a.avi,c.avi,", names(path));
 
 			click(tiles.Find(t => t.FileName == "c.avi"), "X");

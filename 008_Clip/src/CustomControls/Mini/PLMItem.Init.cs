@@ -1,6 +1,7 @@
 /*
  * The part of PLMItem that builds what the designer code does not: the three bitmap buttons from
- * the hidden picture boxes, the editable name box with its select and save events, the scrollbar
+ * the hidden picture boxes, the editable name box with its select and save events, the clip count
+ * label moved into the control panel, the scrollbar
  * steps and the cell size of one clip in the grid.
  */
 using System;
@@ -31,6 +32,9 @@ namespace Clip.CustomControls.Mini
 			this.textBoxPlayListName.OnSelectTextBox += new OnSelectTextBoxEvent(this.textBoxPlayListName_OnSelectTextBox);
 			this.textBoxPlayListName.OnSaveEdit += new OnSaveEditHandler(this.textBoxPlayListName_OnSaveEdit);
 			this.pnlControls.Controls.Add(this.textBoxPlayListName);
+			// The clip count sits below the Open button (sizeAndPositionInControlPanel), so it
+			// lives in the control panel rather than inside the strip panel.
+			this.pnlControls.Controls.Add(this.lblInfo);
 
 			this.axScrollbarPlus1.Min = 0;
 			this.axScrollbarPlus1.Value = 0;

@@ -1513,9 +1513,13 @@ namespace Clip.CustomControls.Mini
 				int n = (int) o;
 				fInfo = (FileInfo)arrPictureStripItems[n];
 
+				// A clip is counted once, though its tile may ask for the same thumbnail again.
+				if (fInfo.ThumbImage == null)
+				{
+					this.picStripCount += 1;
+				}
 				fInfo.ThumbImage = FileInfo.ThumbImage;
 				fInfo.Duration = FileInfo.Duration;
-				this.picStripCount += 1;
 
 				// See if we are done (all the images)
 				if (this.picStripCount == this.arrPictureStripItems.Count)
