@@ -35,6 +35,7 @@ namespace Tests
 			}
 			string dir = Dir.TrimEnd('\\');
 			Directory.CreateDirectory(dir);
+			AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(dir, true);
 			foreach (string name in new[] { ClipA, ClipB })
 			{
 				Process.Start(new ProcessStartInfo("ffmpeg", "-v error -y -f lavfi -i testsrc=duration=2:size=160x120:rate=10 \"" + Path.Combine(dir, name) + "\"") { UseShellExecute = false }).WaitForExit();
