@@ -106,7 +106,7 @@ namespace CYSADEX.Clips
             {
                 savePath = specialFolderPath + "\\" + cTag_RootDirectory + "\\SnapShots";
             }
-            else if (CSF == ThumbnailObj.ClipsSpecialFolder.RootClipsFolder)
+            else if (CSF == ThumbnailObj.ClipsSpecialFolder.Clips)
             {
                 savePath = specialFolderPath + "\\" + cTag_RootDirectory;
             }

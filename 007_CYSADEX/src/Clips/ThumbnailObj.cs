@@ -18,7 +18,7 @@ namespace CYSADEX.Clips
         public const string C_CACHE_FOLDER = "[~]";
         public enum ClipsSpecialFolder
         {
-            RootClipsFolder,
+            Clips,
             SnapShots,
             Playlists
         }
