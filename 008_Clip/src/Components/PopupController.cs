@@ -286,9 +286,10 @@ namespace Clip.Components
 				{
 					string mFile = Application.StartupPath + ClipMaster.PathClipsPopup;
 					// Arguments are one pipe-delimited string with a leading pipe, a mode token,
-					// then fixed positional fields, so the player depends on this exact order.
+					// then fixed positional fields, so the player depends on this exact order. The
+					// quotes keep it one argument, with its spaces and backslashes, under Mono too.
 					Process.Start(mFile,
-						"|file|" +
+						"\"|file|" +
 						ClipMaster.GUID_Session + "|" +
 						newGUID + "|" +
 						filePath + "|" +
@@ -301,7 +302,7 @@ namespace Clip.Components
 						ClipMaster.GlobalValues.SAVEXML_PopAttachedMute.ToString() + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopVolume.ToString() + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopCycleState.ToString() + "|" +
-                        mNewPopup.ToString());
+                        mNewPopup.ToString() + "\"");
 				}
 				catch
 				{
@@ -354,7 +355,7 @@ namespace Clip.Components
 					// Same launch layout as a single file, except that one playlist path replaces
 					// the separate path and name fields and the "true" field is left out.
 					Process.Start(mFile,
-						"|playlist|" +
+						"\"|playlist|" +
 						ClipMaster.GUID_Session + "|" +
 						newGUID + "|" +
 						filePathName + "|" +
@@ -365,7 +366,7 @@ namespace Clip.Components
 						ClipMaster.GlobalValues.SAVEXML_PopAttachedMute.ToString() + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopVolume.ToString() + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopCycleState.ToString() + "|" +
-                        mNewPopup.ToString());
+                        mNewPopup.ToString() + "\"");
 				}
 				catch
 				{
@@ -418,7 +419,7 @@ namespace Clip.Components
 					// No file or playlist is passed; the new player is expected to send
 					// [CallBackForPlayListXML], which is answered with CallPlaylistBackXML.
 					Process.Start(mFile,
-						"|playlistcallback|" +
+						"\"|playlistcallback|" +
 						ClipMaster.GUID_Session + "|" +
 						newGUID + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopVideoWidth + "|" +
@@ -428,7 +429,7 @@ namespace Clip.Components
 						ClipMaster.GlobalValues.SAVEXML_PopAttachedMute.ToString() + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopVolume.ToString() + "|" +
 						ClipMaster.GlobalValues.SAVEXML_PopCycleState.ToString() + "|" +
-                        mNewPopup.ToString());
+                        mNewPopup.ToString() + "\"");
 				}
 				catch
 				{
