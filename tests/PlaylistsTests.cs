@@ -159,6 +159,10 @@ namespace Tests
 			string renamed = folder + tag + "y(2).clpl";
 			Assert.Contains("<![CDATA[" + tag + "y(2)]]>", File.ReadAllText(renamed));
 			Assert.Equal("a.avi,", names(renamed));
+
+			item.AddVideoItem(ClipDir, "b.avi");
+			answer("a.avi", "b.avi");
+			Assert.Equal("b.avi,a.avi,", names(renamed));
 		}
 
 		[Fact]

@@ -211,7 +211,7 @@ namespace Clip.CustomControls
 			}
 			bool wasExpanded = item.Expanded;
 			item.LoadVideoItemsXmlDom(xml);
-			item.PlayListName = item.FileNamePlayList;
+			item.PlayListName = extractFileName(item.FilePathNamePlayList);
 			item.LoadPictureStripFromXML();
 			if (wasExpanded)
 			{
@@ -507,7 +507,8 @@ namespace Clip.CustomControls
 		#endregion
 
 		/// <summary>
-		/// Name: file names in any case, A first. Date: last write of the file, newest first.
+		/// Name: file names in any case, A first (all lie in one folder, and a rename changes only
+		/// FilePathNamePlayList). Date: last write of the file, newest first.
 		/// </summary>
 		private class PlayListComparer : IComparer
 		{
@@ -526,7 +527,7 @@ namespace Clip.CustomControls
 				{
 					return File.GetLastWriteTime(b.FilePathNamePlayList).CompareTo(File.GetLastWriteTime(a.FilePathNamePlayList));
 				}
-				return String.Compare(a.FileNamePlayList, b.FileNamePlayList, true);
+				return String.Compare(a.FilePathNamePlayList, b.FilePathNamePlayList, true);
 			}
 		}
 	}

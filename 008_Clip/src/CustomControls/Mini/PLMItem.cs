@@ -1641,9 +1641,9 @@ namespace Clip.CustomControls.Mini
 
 				}
 			}
-			// The path is lowercased before the old name inside it is replaced, so the stored path
-			// ends up lowercase apart from the new name.
-			filePathNamePlayList = filePathNamePlayList.ToLower().Replace(playListName.ToLower(), playListFileName);
+			// The playlist is saved in the Playlists folder under its new name; the folder keeps its
+			// case, since file names are case-sensitive under Mono.
+			filePathNamePlayList = this.playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists) + playListFileName + ".clpl";
 			this.PlayListName = playListFileName;
 			string nextFreeFileName = string.Empty;
 			// savePlaylistToDefaultLocation reports the name it actually used in nextFreeFileName;
@@ -1651,7 +1651,7 @@ namespace Clip.CustomControls.Mini
 			this.playListMaster.savePlaylistToDefaultLocation(this.PlayListName, this.GetPlayListXML(), true, ref nextFreeFileName);
 			if (playListFileName.ToLower() != nextFreeFileName.ToLower())
 			{
-				filePathNamePlayList = filePathNamePlayList.ToLower().Replace(this.PlayListName.ToLower(), nextFreeFileName);
+				filePathNamePlayList = this.playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists) + nextFreeFileName + ".clpl";
 				this.PlayListName = nextFreeFileName;
 				this.textBoxPlayListName.DisplayText = nextFreeFileName;
 			}
