@@ -18,7 +18,7 @@ namespace CYSADEX.Clips
         public const string C_CACHE_FOLDER = "[~]";
         public enum ClipsSpecialFolder
         {
-            RootClipsFolder,
+            Clips,
             SnapShots,
             Playlists
         }
@@ -148,6 +148,7 @@ namespace CYSADEX.Clips
         }
         public void NewThumbnailCreated(FileInfo fileInfoItem)
         {
+            if (OnReceivedImageFromThumbGen != null)
             OnReceivedImageFromThumbGen(fileInfoItem);
         }
 
