@@ -165,6 +165,16 @@ namespace Tests
 			Assert.Equal("b.avi,a.avi,", names(renamed));
 		}
 
+		/// <summary>A popup reports a new playlist by its name in lower case.</summary>
+		[Fact]
+		public void PlaylistMadeInPopupIsAddedWhateverTheCaseOfItsName()
+		{
+			load(write(tag + "A"));
+			string path = write(tag + "Mixed", "a.avi");
+			manager.UpdatePlayListDisplay((tag + "Mixed").ToLower());
+			Assert.Equal(1, find<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path).getCountOfPlayList());
+		}
+
 		[Fact]
 		public void DeleteConfirmedRemovesFileAndItem()
 		{

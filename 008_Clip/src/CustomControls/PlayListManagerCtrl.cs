@@ -222,7 +222,8 @@ namespace Clip.CustomControls
 
 		/// <summary>
 		/// A playlist made in a popup: playListName is its name (a full path or the extension are
-		/// accepted too); the file in the Playlists folder is added, or reloaded if shown.
+		/// accepted too); the file in the Playlists folder is added, or reloaded if shown. The
+		/// popup sends the name in lower case, so the file is matched in any case.
 		/// </summary>
 		public void UpdatePlayListDisplay(string playListName)
 		{
@@ -231,7 +232,21 @@ namespace Clip.CustomControls
 			{
 				fileName += C_PlayListExtension;
 			}
-			string filePathName = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists) + fileName;
+			string playListFolder = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists);
+			string filePathName = playListFolder + fileName;
+			try
+			{
+				foreach (string file in Directory.GetFiles(playListFolder, "*" + C_PlayListExtension))
+				{
+					if (String.Compare(extractFileName(file), fileName, true) == 0)
+					{
+						filePathName = playListFolder + extractFileName(file);
+					}
+				}
+			}
+			catch
+			{
+			}
 			if (findPlayListItem(filePathName) != null)
 			{
 				UpdateOnePlayList(filePathName);
