@@ -159,6 +159,20 @@ namespace Tests
 			string renamed = folder + tag + "y(2).clpl";
 			Assert.Contains("<![CDATA[" + tag + "y(2)]]>", File.ReadAllText(renamed));
 			Assert.Equal("a.avi,", names(renamed));
+
+			item.AddVideoItem(ClipDir, "b.avi");
+			answer("a.avi", "b.avi");
+			Assert.Equal("b.avi,a.avi,", names(renamed));
+		}
+
+		/// <summary>A popup reports a new playlist by its name in lower case.</summary>
+		[Fact]
+		public void PlaylistMadeInPopupIsAddedWhateverTheCaseOfItsName()
+		{
+			load(write(tag + "A"));
+			string path = write(tag + "Mixed", "a.avi");
+			manager.UpdatePlayListDisplay((tag + "Mixed").ToLower());
+			Assert.Equal(1, find<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path).getCountOfPlayList());
 		}
 
 		[Fact]

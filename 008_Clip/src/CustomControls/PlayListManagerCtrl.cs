@@ -211,7 +211,7 @@ namespace Clip.CustomControls
 			}
 			bool wasExpanded = item.Expanded;
 			item.LoadVideoItemsXmlDom(xml);
-			item.PlayListName = item.FileNamePlayList;
+			item.PlayListName = extractFileName(item.FilePathNamePlayList);
 			item.LoadPictureStripFromXML();
 			if (wasExpanded)
 			{
@@ -222,7 +222,8 @@ namespace Clip.CustomControls
 
 		/// <summary>
 		/// A playlist made in a popup: playListName is its name (a full path or the extension are
-		/// accepted too); the file in the Playlists folder is added, or reloaded if shown.
+		/// accepted too); the file in the Playlists folder is added, or reloaded if shown. The
+		/// popup sends the name in lower case, so the file is matched in any case.
 		/// </summary>
 		public void UpdatePlayListDisplay(string playListName)
 		{
@@ -231,7 +232,21 @@ namespace Clip.CustomControls
 			{
 				fileName += C_PlayListExtension;
 			}
-			string filePathName = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists) + fileName;
+			string playListFolder = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists);
+			string filePathName = playListFolder + fileName;
+			try
+			{
+				foreach (string file in Directory.GetFiles(playListFolder, "*" + C_PlayListExtension))
+				{
+					if (String.Compare(extractFileName(file), fileName, true) == 0)
+					{
+						filePathName = playListFolder + extractFileName(file);
+					}
+				}
+			}
+			catch
+			{
+			}
 			if (findPlayListItem(filePathName) != null)
 			{
 				UpdateOnePlayList(filePathName);
@@ -507,7 +522,8 @@ namespace Clip.CustomControls
 		#endregion
 
 		/// <summary>
-		/// Name: file names in any case, A first. Date: last write of the file, newest first.
+		/// Name: file names in any case, A first (all lie in one folder, and a rename changes only
+		/// FilePathNamePlayList). Date: last write of the file, newest first.
 		/// </summary>
 		private class PlayListComparer : IComparer
 		{
@@ -526,7 +542,7 @@ namespace Clip.CustomControls
 				{
 					return File.GetLastWriteTime(b.FilePathNamePlayList).CompareTo(File.GetLastWriteTime(a.FilePathNamePlayList));
 				}
-				return String.Compare(a.FileNamePlayList, b.FileNamePlayList, true);
+				return String.Compare(a.FilePathNamePlayList, b.FilePathNamePlayList, true);
 			}
 		}
 	}
