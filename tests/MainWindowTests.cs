@@ -491,8 +491,8 @@ namespace Tests
 			Assert.False(menu.Visible);
 
 			Call(form, "menuDropDownButtonEvent", HeaderCtrl.TypeTopMenuDropDown.File, new Point(10, 20));
-			Assert.Equal(new[] { "Open", "Exit" }, menu.Controls.Cast<Control>().Select(c => c.Text).ToArray());
-			Call(menu, "item_Click", menu.Controls[1], EventArgs.Empty);
+			Assert.Equal(new[] { "Open", "Options", "Exit" }, menu.Controls.Cast<Control>().Select(c => c.Text).ToArray());
+			Call(menu, "item_Click", menu.Controls[2], EventArgs.Empty);
 			Assert.True(Pump(() => form.IsDisposed));
 		}
 

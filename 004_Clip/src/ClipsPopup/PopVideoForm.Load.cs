@@ -19,8 +19,8 @@ namespace ClipsPopup
 
 		private void popVideoForm_Load(object sender, System.EventArgs e)
 		{
-			// The main window does not quote the argument string, so a path with spaces arrives
-			// as several arguments; joining them with a space gives the string back.
+			// The argument string may arrive split at its spaces; joining the pieces with a space
+			// gives it back.
 			string[] args = Environment.GetCommandLineArgs();
 			startPopup(string.Join(" ", args, 1, args.Length - 1));
 		}

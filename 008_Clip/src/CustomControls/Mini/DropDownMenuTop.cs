@@ -36,8 +36,8 @@ namespace Clip.CustomControls.Mini
 		}
 
 		/// <summary>
-		/// Setting the state rebuilds the item list: File gives Open and Exit, Options gives
-		/// Options, Help gives Help Topics, Activate and About.
+		/// Setting the state rebuilds the item list: File gives Open, Options and Exit (the header
+		/// shows no Options button), Options gives Options, Help gives Help Topics, Activate and About.
 		/// </summary>
 		public TypeDropDownState StateOfDropDown
 		{
@@ -57,6 +57,7 @@ namespace Clip.CustomControls.Mini
 			{
 				case TypeDropDownState.File:
 					addItem("Open", ClipMaster.TopMenuActionsType.Open);
+					addItem("Options", ClipMaster.TopMenuActionsType.Options);
 					addItem("Exit", ClipMaster.TopMenuActionsType.Exit);
 					break;
 				case TypeDropDownState.Options:
