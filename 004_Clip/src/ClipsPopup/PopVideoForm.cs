@@ -396,6 +396,9 @@ namespace ClipsPopup
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// The layout is done by hand in pixels; Mono's font metrics differ from the designer's
+			// AutoScaleBaseSize, and scaling at Load would widen the volume flyout over its button.
+			this.AutoScale = false;
 			// initializeCustomControls copies images out of the designer's picture boxes, so it
 			// has to run after InitializeComponent.
 			initializeCustomControls();
@@ -2970,7 +2973,14 @@ namespace ClipsPopup
                 if (thisDialog.ShowDialog() == DialogResult.OK)
                 {
 
-                    fileDialogTakeAction(thisDialog.FileNames, "|mpg|mpeg|avi|asf|mpa|wmv|");
+                    // Mono's dialog gives '/' paths; the last separator becomes '\', as the main
+                    // window sends them, so each name splits from its folder.
+                    string[] fileNames = thisDialog.FileNames;
+                    for (int i = 0; i < fileNames.Length; i++)
+                    {
+                        fileNames[i] = System.IO.Path.GetDirectoryName(fileNames[i]) + "\\" + System.IO.Path.GetFileName(fileNames[i]);
+                    }
+                    fileDialogTakeAction(fileNames, "|mpg|mpeg|avi|asf|mpa|wmv|");
                 }
             }
 		}
