@@ -92,6 +92,9 @@ namespace ClipsPopup
 				return;
 			}
 
+			// The header's close button is made hidden; a started popup shows it (controlButton_Click
+			// closes a popup, or hides an attached one).
+			bmClose.Visible = true;
 			timerOnFormLoadSizeAndPositionAll.Enabled = true;
 			timerFlushMemory.Enabled = true;
 			if (mode == "file")
