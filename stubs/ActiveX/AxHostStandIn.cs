@@ -70,16 +70,8 @@ namespace StandIns
         [AttributeUsage(AttributeTargets.Class, Inherited = false)]
         public sealed class ClsidAttribute : Attribute
         {
-            private string val;
-
             public ClsidAttribute(string clsid)
             {
-                this.val = clsid;
-            }
-
-            public string Value
-            {
-                get { return this.val; }
             }
         }
 

@@ -14,8 +14,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -27,33 +25,6 @@ using DataReceivedEventHandler = CYSADEX.Components.InterProcess.Win32.DataRecei
 
 namespace ThumbGenerator
 {
-	static class Program
-	{
-		/// <summary>
-		/// Started as Application.StartupPath + "\\ThumbGenerator.exe", Mono looks for the
-		/// libraries beside the path up to its last '/', the folder above; they are loaded from the
-		/// program's own folder instead, before the form's types are needed.
-		/// </summary>
-		[STAThread]
-		static void Main(string[] args)
-		{
-			AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs e)
-			{
-				string folder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location.Replace('\\', Path.DirectorySeparatorChar));
-				string library = Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll");
-				return File.Exists(library) ? Assembly.LoadFrom(library) : null;
-			};
-			run();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static void run()
-		{
-			new ThumbGeneratorForm();
-			Application.Run();
-		}
-	}
-
 	public class ThumbGeneratorForm : Form
 	{
 		#region Constants
@@ -67,6 +38,13 @@ namespace ThumbGenerator
 		private CopyData copyData = null;
 		private ToolKit toolKit = new ToolKit();
 		#endregion
+
+		[STAThread]
+		static void Main(string[] args)
+		{
+			new ThumbGeneratorForm();
+			Application.Run();
+		}
 
 		/// <summary>
 		/// The window is never shown; its handle carries the channel.

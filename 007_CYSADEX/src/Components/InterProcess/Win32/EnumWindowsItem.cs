@@ -7,16 +7,6 @@ namespace CYSADEX.Components.InterProcess.Win32
 {
     public class EnumWindowsItem
     {
-        #region Public Properties
-        public IntPtr Handle
-        {
-            get
-            {
-                return this.hWnd;
-            }
-        }
-        #endregion
-
         public EnumWindowsItem(IntPtr hWnd)
         {
             this.hWnd = hWnd;
