@@ -85,8 +85,16 @@ namespace ClipsPopup
 			copyData.DataReceived += new CYSADEX.Components.InterProcess.Win32.DataReceivedEventHandler(InterProcess_copyData_ReceivedEvent);
 			thumbObject.LoadCopyData_InterProcess(this.Handle);
 
-			// Licence check as in the main window: 100 closes the popup.
-			if (ForoCheck() == 100)
+			// Licence check as in the main window: 100, or an exception from the check, closes the
+			// popup.
+			int foroVal = 100;
+			try
+			{
+				foroVal = ForoCheck();
+			}
+			catch
+			{}
+			if (foroVal == 100)
 			{
 				timerClose.Enabled = true;
 				return;

@@ -2095,7 +2095,7 @@ namespace ClipsPopup
 				
 				
 				
-				// The control panel receives the image before it is written to the cache folder.
+				// The control panel receives the image before it is written to the SnapShots folder.
 				mainPlayerControl.AddSnapShot(snapShot_Image, snapShotPath);
 				
 				string snapShotFilePath2 = clipsFolder_Cache + snapShotPath;

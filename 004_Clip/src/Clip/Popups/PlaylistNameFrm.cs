@@ -77,9 +77,9 @@ namespace Clip.Popups
         private void btnOK_Click(object sender, EventArgs e)
         {
             string message = string.Empty;
-            if (tbName.Text.Trim() == string.Empty || !playListMaster.ValidateFileName(tbName.Text, ref message))
+            if (!playListMaster.ValidateFileName(tbName.Text, ref message))
             {
-                lblMessage.Text = (message == string.Empty) ? "Enter a name." : message;
+                lblMessage.Text = message;
                 return;
             }
             ok = true;
