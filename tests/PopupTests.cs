@@ -154,6 +154,7 @@ namespace Tests
 			Assert.Equal(new System.Drawing.Point(30, 40), form.Location);
 			Assert.Equal(-1500, Player.Volume);
 			Assert.True(Player.Mute);
+			Assert.True(Get<CYSADEX.CustomControls.BitmapButton>(Panel, "bmMute").DualStateActive);
 			Assert.Equal(PopVideoForm.StateOfCycleType.CycleActiveClip, form.StateCycle);
 			Assert.Equal(0, Player.PlayCount);
 		}

@@ -57,7 +57,7 @@ namespace ClipsPopup
 				this.StartPosition = FormStartPosition.Manual;
 				this.Size = new Size(Convert.ToInt32(fields[iSettings]), Convert.ToInt32(fields[iSettings + 1]));
 				this.Location = new Point(Convert.ToInt32(fields[iSettings + 2]), Convert.ToInt32(fields[iSettings + 3]));
-				setMute(Convert.ToBoolean(fields[iSettings + 4]));
+				mainPlayerControl.MuteMe = Convert.ToBoolean(fields[iSettings + 4]);
 				setVolume(Convert.ToInt32(fields[iSettings + 5]));
 				// The main window stores the cycle state as a DataClassVP.CycleType number.
 				int cycle = Convert.ToInt32(fields[iSettings + 6]);
@@ -125,12 +125,6 @@ namespace ClipsPopup
 		{
 			// The layout follows SizeChanged; a resize only needs the header redrawn.
 			pnlHeader.Invalidate();
-		}
-
-		private void setMute(bool mute)
-		{
-			mainPlayerControl.CtrlVolume.Mute = mute;
-			vPlayer.Mute = mute;
 		}
 
 		private void setVolume(int volume)
