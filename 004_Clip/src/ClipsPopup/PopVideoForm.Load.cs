@@ -57,7 +57,7 @@ namespace ClipsPopup
 				this.StartPosition = FormStartPosition.Manual;
 				this.Size = new Size(Convert.ToInt32(fields[iSettings]), Convert.ToInt32(fields[iSettings + 1]));
 				this.Location = new Point(Convert.ToInt32(fields[iSettings + 2]), Convert.ToInt32(fields[iSettings + 3]));
-				setMute(Convert.ToBoolean(fields[iSettings + 4]));
+				mainPlayerControl.MuteMe = Convert.ToBoolean(fields[iSettings + 4]);
 				setVolume(Convert.ToInt32(fields[iSettings + 5]));
 				// The main window stores the cycle state as a DataClassVP.CycleType number.
 				int cycle = Convert.ToInt32(fields[iSettings + 6]);
@@ -85,8 +85,16 @@ namespace ClipsPopup
 			copyData.DataReceived += new CYSADEX.Components.InterProcess.Win32.DataReceivedEventHandler(InterProcess_copyData_ReceivedEvent);
 			thumbObject.LoadCopyData_InterProcess(this.Handle);
 
-			// Licence check as in the main window: 100 closes the popup.
-			if (ForoCheck() == 100)
+			// Licence check as in the main window: 100, or an exception from the check, closes the
+			// popup.
+			int foroVal = 100;
+			try
+			{
+				foroVal = ForoCheck();
+			}
+			catch
+			{}
+			if (foroVal == 100)
 			{
 				timerClose.Enabled = true;
 				return;
@@ -117,12 +125,6 @@ namespace ClipsPopup
 		{
 			// The layout follows SizeChanged; a resize only needs the header redrawn.
 			pnlHeader.Invalidate();
-		}
-
-		private void setMute(bool mute)
-		{
-			mainPlayerControl.CtrlVolume.Mute = mute;
-			vPlayer.Mute = mute;
 		}
 
 		private void setVolume(int volume)
