@@ -222,7 +222,7 @@ namespace Tests
 			}
 		}
 
-		static void Snapshot(RegistryKey key, Dictionary<string, object> into)
+		internal static void Snapshot(RegistryKey key, Dictionary<string, object> into)
 		{
 			into[key.Name + "\\"] = null;
 			foreach (string v in key.GetValueNames())
@@ -238,7 +238,7 @@ namespace Tests
 			}
 		}
 
-		static void Restore(RegistryKey key, Dictionary<string, object> from)
+		internal static void Restore(RegistryKey key, Dictionary<string, object> from)
 		{
 			foreach (string v in key.GetValueNames())
 			{

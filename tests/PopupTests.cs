@@ -181,6 +181,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void P1_AnEndedTrialClosesThePopup()
+		{
+			// The store is put back afterwards, as in the main window's test of the same check.
+			Assert.StartsWith(Path.GetTempPath(), Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
+			var before = new System.Collections.Generic.Dictionary<string, object>();
+			Microsoft.Win32.RegistryKey[] roots = { Microsoft.Win32.Registry.ClassesRoot, Microsoft.Win32.Registry.CurrentUser, Microsoft.Win32.Registry.LocalMachine };
+			foreach (Microsoft.Win32.RegistryKey root in roots) { MainWindow.Snapshot(root, before); }
+			try
+			{
+				NORRIMEX.UserForo foro = new NORRIMEX.UserForo(303030);
+				foro.SetKey(new NORRIMEX.ZFD1());
+				foro.CheckIn();
+				foro.TerminateTrial();
+				Start(FileArgs(ClipA));
+				Assert.True(Pump(() => form.IsDisposed));
+			}
+			finally
+			{
+				foreach (Microsoft.Win32.RegistryKey root in roots) { MainWindow.Restore(root, before); }
+			}
+		}
+
+		[Fact]
 		public void P2_PlayPauseStopAndClickShowInTheInfoPanel()
 		{
 			StartPlaying();
