@@ -191,11 +191,9 @@ namespace Tests
 			File.Delete(ConfigPath);
 			Start();
 			Assert.True(Get<Control>(Get<HeaderCtrl>(form, "headerViewer"), "bmBuyNow").Visible);
-			Assert.Equal(new Size(GlobalValuesDefaults.Width, Screen.PrimaryScreen.WorkingArea.Height), form.Size);
+			Assert.Equal(new Size(Clip.Components.GlobalValues.C_MAINFROM_DEFAULT_WIDTH, Screen.PrimaryScreen.WorkingArea.Height), form.Size);
 			Assert.False(form.IsDisposed);
 		}
-
-		static class GlobalValuesDefaults { public const int Width = Clip.Components.GlobalValues.C_MAINFROM_DEFAULT_WIDTH; }
 
 		[Fact]
 		public void M1AnEndedTrialGives100AndCloses()

@@ -165,13 +165,13 @@ namespace Tests
 			Assert.Equal("b.avi,a.avi,", names(renamed));
 		}
 
-		/// <summary>A popup reports a new playlist by its name in lower case.</summary>
+		/// <summary>A popup reports a new playlist by its file name in lower case.</summary>
 		[Fact]
 		public void PlaylistMadeInPopupIsAddedWhateverTheCaseOfItsName()
 		{
 			load(write(tag + "A"));
 			string path = write(tag + "Mixed", "a.avi");
-			manager.UpdatePlayListDisplay((tag + "Mixed").ToLower());
+			manager.UpdatePlayListDisplay((tag + "Mixed.clpl").ToLower());
 			Assert.Equal(1, find<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path).getCountOfPlayList());
 		}
 

@@ -21,13 +21,12 @@ namespace Clip.CustomControls
 	public class PlayListManagerCtrl : BaseCtrl
 	{
 		/// <summary>
-		/// Order of the playlists; the main window casts GlobalValues.SAVEXML_PlayListLastSort (0
-		/// by default) to it.
+		/// Order of the playlists; the main window casts GlobalValues.SAVEXML_PlayListLastSort (0,
+		/// never read back from Config.xml) to it, so playlists sort by name.
 		/// </summary>
 		public enum SortStateType
 		{
-			Name = 0,
-			Date = 1
+			Name = 0
 		}
 
 		/// <summary>
@@ -49,7 +48,6 @@ namespace Clip.CustomControls
 		/// The PLMItems in display order; each item's Index is its place here.
 		/// </summary>
 		private ArrayList listPlayLists = new ArrayList();
-		private SortStateType sortState = SortStateType.Name;
 		private PlayListMaster playListMaster = new PlayListMaster();
 		private ThumbnailObj thumbObject = null;
 
@@ -166,11 +164,10 @@ namespace Clip.CustomControls
 		#region Public Methods
 		/// <summary>
 		/// Drops any items shown and makes one PLMItem per .clpl file in the Playlists folder, in
-		/// the given order. A file that is not playlist XML is left out.
+		/// name order. A file that is not playlist XML is left out.
 		/// </summary>
 		public void LoadAllPlayLists(SortStateType sortType)
 		{
-			this.sortState = sortType;
 			for (int i = this.listPlayLists.Count - 1; i >= 0; i--)
 			{
 				removePlayListItem((PLMItem)this.listPlayLists[i]);
@@ -194,14 +191,13 @@ namespace Clip.CustomControls
 
 		/// <summary>
 		/// A playlist changed in a popup: the item showing that file reloads it, staying expanded
-		/// if it was. A file not shown yet is added.
+		/// if it was.
 		/// </summary>
 		public void UpdateOnePlayList(string filePathName)
 		{
 			PLMItem item = findPlayListItem(filePathName);
 			if (item == null)
 			{
-				UpdatePlayListDisplay(filePathName);
 				return;
 			}
 			string xml = readPlayListItemXML(item.FilePathNamePlayList);
@@ -221,17 +217,13 @@ namespace Clip.CustomControls
 		}
 
 		/// <summary>
-		/// A playlist made in a popup: playListName is its name (a full path or the extension are
-		/// accepted too); the file in the Playlists folder is added, or reloaded if shown. The
-		/// popup sends the name in lower case, so the file is matched in any case.
+		/// A playlist made in a popup: playListName is its file name; the file in the Playlists
+		/// folder is added, or reloaded if shown. The popup sends the name in lower case, so the
+		/// file is matched in any case.
 		/// </summary>
 		public void UpdatePlayListDisplay(string playListName)
 		{
-			string fileName = extractFileName(playListName);
-			if (!fileName.ToLower().EndsWith(C_PlayListExtension))
-			{
-				fileName += C_PlayListExtension;
-			}
+			string fileName = playListName;
 			string playListFolder = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists);
 			string filePathName = playListFolder + fileName;
 			try
@@ -331,10 +323,6 @@ namespace Clip.CustomControls
 		private PLMItem findPlayListItem(string filePathName)
 		{
 			string wanted = extractFileName(filePathName).ToLower();
-			if (!wanted.EndsWith(C_PlayListExtension))
-			{
-				wanted += C_PlayListExtension;
-			}
 			for (int i = 0; i <= this.listPlayLists.Count - 1; i++)
 			{
 				PLMItem item = (PLMItem)this.listPlayLists[i];
@@ -362,12 +350,11 @@ namespace Clip.CustomControls
 		}
 
 		/// <summary>
-		/// Sorts by name (any case) or by the file's last write, newest first, then renumbers and
-		/// restacks.
+		/// Sorts by name (any case), then renumbers and restacks.
 		/// </summary>
 		private void sortAndArrange()
 		{
-			this.listPlayLists.Sort(new PlayListComparer(this.sortState));
+			this.listPlayLists.Sort(new PlayListComparer());
 			arrangePlayLists();
 		}
 
@@ -522,26 +509,15 @@ namespace Clip.CustomControls
 		#endregion
 
 		/// <summary>
-		/// Name: file names in any case, A first (all lie in one folder, and a rename changes only
-		/// FilePathNamePlayList). Date: last write of the file, newest first.
+		/// File names in any case, A first (all lie in one folder, and a rename changes only
+		/// FilePathNamePlayList).
 		/// </summary>
 		private class PlayListComparer : IComparer
 		{
-			private SortStateType sortType;
-
-			public PlayListComparer(SortStateType sortType)
-			{
-				this.sortType = sortType;
-			}
-
 			public int Compare(object x, object y)
 			{
 				PLMItem a = (PLMItem)x;
 				PLMItem b = (PLMItem)y;
-				if (sortType == SortStateType.Date)
-				{
-					return File.GetLastWriteTime(b.FilePathNamePlayList).CompareTo(File.GetLastWriteTime(a.FilePathNamePlayList));
-				}
 				return String.Compare(a.FilePathNamePlayList, b.FilePathNamePlayList, true);
 			}
 		}

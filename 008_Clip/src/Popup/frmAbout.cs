@@ -83,16 +83,11 @@ namespace Clip.Popup
 		}
 
 		/// <summary>
-		/// Centres the dialog over the main window; without one it goes to the screen's centre.
+		/// Centres the dialog over the main window.
 		/// </summary>
 		public void SizeAndPositionAll()
 		{
-			Rectangle owner = Screen.PrimaryScreen.WorkingArea;
-			if ((clipMaster != null) && (clipMaster.MainForm != null))
-			{
-				owner = clipMaster.MainForm.Bounds;
-				this.lblVersion.Text += "\n" + clipMaster.VersionClips;
-			}
+			Rectangle owner = clipMaster.MainForm.Bounds;
 			this.Location = new Point(owner.Left + (owner.Width - this.Width) / 2,
 				owner.Top + (owner.Height - this.Height) / 2);
 		}

@@ -308,23 +308,13 @@ namespace Clip.CustomControls.Mini
 		/// </summary>
 		private void thumbObject_OnReceivedImageFromThumbGen(FileInfo FI)
 		{
-			if (this.IsDisposed || FI == null || FI.ThumbImage == null)
-			{
-				return;
-			}
 			if ((this.filePath.ToLower() + this.fileName.ToLower()) != (FI.FilePath.ToLower() + FI.FileName.ToLower()))
 			{
 				return;
 			}
 			this.duration = FI.Duration;
 			ThumbnailObj.ClipsCheckImageType CCIT = ThumbnailObj.ClipsCheckImageType.ImageOK;
-			try
-			{
-				this.pbThumb.Image = thumbObject.ClipsCheckImage(FI.ThumbImage, this.pbThumb.Width, this.pbThumb.Height, ref CCIT);
-			}
-			catch
-			{
-			}
+			this.pbThumb.Image = thumbObject.ClipsCheckImage(FI.ThumbImage, this.pbThumb.Width, this.pbThumb.Height, ref CCIT);
 			LoadUpdateToolTipInfo();
 		}
 	}
