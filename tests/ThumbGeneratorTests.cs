@@ -22,7 +22,8 @@ namespace Tests
 			Process.Start(new ProcessStartInfo("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=10 \"" + Path.Combine(folder, "clip.avi") + "\"") { UseShellExecute = false }).WaitForExit();
 			Process generator = Process.Start(new ProcessStartInfo("mono", "\"" + Cysadex.BinPath("ThumbGenerator.exe") + "\" 800 100 " + Guid.NewGuid() + " true") { UseShellExecute = false });
 			string inboxStart = generator.Id + "-";
-			Assert.True(Cysadex.Pump(() => Directory.GetDirectories(Path.Combine(Path.GetTempPath(), "DataClass1"), inboxStart + "*").Length > 0));
+			string channel = Path.Combine(Path.GetTempPath(), "DataClass1");
+			Assert.True(Cysadex.Pump(() => Directory.Exists(channel) && Directory.GetDirectories(channel, inboxStart + "*").Length > 0));
 
 			Form form = new Form();
 			ThumbnailObj thumbnailObj = new ThumbnailObj();
@@ -53,7 +54,7 @@ namespace Tests
 			}
 			finally
 			{
-				generator.Kill();
+				if (!generator.HasExited) { generator.Kill(); }
 				Directory.Delete(folder, true);
 			}
 		}
