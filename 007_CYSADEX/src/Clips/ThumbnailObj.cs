@@ -149,7 +149,9 @@ namespace CYSADEX.Clips
         public void NewThumbnailCreated(FileInfo fileInfoItem)
         {
             if (OnReceivedImageFromThumbGen != null)
-            OnReceivedImageFromThumbGen(fileInfoItem);
+            {
+                OnReceivedImageFromThumbGen(fileInfoItem);
+            }
         }
 
         private void sendDataGetSingleThumb(string commandLine, string fileName, string directoryLocation)
