@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Windows.Forms;
 using NORRIMEX;
 using Xunit;
@@ -7,19 +5,13 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The Activate dialog as the header's Help menu opens it. Mono reads MONO_REGISTRY_PATH once,
-	/// at the first registry access, so a blank temporary store is set unless one is set already.
+	/// The Activate dialog as the header's Help menu opens it, on a temporary store.
 	/// </summary>
 	public class ActivateDialogTests
 	{
 		static ActivateDialogTests()
 		{
-			if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-			{
-				string store = Path.Combine(Path.GetTempPath(), "clips-registry-" + Guid.NewGuid().ToString("N"));
-				Directory.CreateDirectory(store);
-				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
-			}
+			Support.UseTemporaryStore();
 		}
 
 		static UserForo.CSTUIF state()

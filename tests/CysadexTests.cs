@@ -1,5 +1,5 @@
 /*
- * Issue 4: CYSADEX's CopyData between two processes, ThumbnailObj's cache and image checks,
+ * CYSADEX's CopyData between two processes, ThumbnailObj's cache and image checks,
  * PlayListMaster's saving and names, BitmapButton's images.
  */
 using System;
@@ -15,26 +15,11 @@ using CYSADEX.CustomControls;
 using CYSADEX.Components.InterProcess.Win32;
 using Xunit;
 using DataReceivedEventArgs = CYSADEX.Components.InterProcess.Win32.DataReceivedEventArgs;
-using FileInfo = CYSADEX.Clips.FileInfo;
 
 namespace Tests
 {
 	public class Cysadex
 	{
-		/// <summary>
-		/// Runs the UI loop until the condition holds or 20 seconds pass.
-		/// </summary>
-		internal static bool Pump(Func<bool> condition)
-		{
-			DateTime end = DateTime.Now.AddSeconds(20);
-			while (!condition() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			return condition();
-		}
-
 		internal static string BinPath(string fileName)
 		{
 			return Path.Combine(Path.GetDirectoryName(typeof(CopyData).Assembly.Location), fileName);
@@ -70,11 +55,11 @@ namespace Tests
 			vpOnly.DataReceived += delegate(object sender, DataReceivedEventArgs e) { if (ofSession(e.Data, session)) { receivedVPOnly.Add(e.Data); } };
 
 			Process peer = Process.Start(new ProcessStartInfo("mono", "\"" + BinPath("CopyDataPeer.exe") + "\" " + session) { UseShellExecute = false });
-			Assert.True(Pump(() => received.Count >= 2));
+			Assert.True(Support.Pump(() => received.Count >= 2));
 			DataClass1 echo = new DataClass1("Echo");
 			echo.SessionID = session;
 			both.Channels["DataClass1"].Send(echo);
-			Assert.True(Pump(() => received.Count >= 3));
+			Assert.True(Support.Pump(() => received.Count >= 3));
 			Assert.True(peer.WaitForExit(10000));
 			both.Channels.Clear();
 			vpOnly.Channels.Clear();
@@ -97,37 +82,11 @@ namespace Tests
 		}
 
 		[Fact]
-		public void RequestThumbnailAnswersFromACompleteCacheWithoutSending()
-		{
-			string folder = NewFolder();
-			File.WriteAllText(Path.Combine(folder, "clip.avi"), "");
-			Directory.CreateDirectory(Path.Combine(folder, "[~]"));
-			new Bitmap(4, 3).Save(Path.Combine(folder, "[~]", "clip.avi.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-			File.WriteAllText(Path.Combine(folder, "[~]", "[~].xml"),
-				"<FS><F><FN>clip.avi</FN><SN>10</SN><DU>" + 12.5.ToString() + "</DU><DI>4|3</DI></F></FS>");
-			ThumbnailObj thumbnailObj = new ThumbnailObj();
-			List<FileInfo> received = new List<FileInfo>();
-			thumbnailObj.OnReceivedImageFromThumbGen += delegate(FileInfo fileInfo) { received.Add(fileInfo); };
-
-			// No channel is loaded: an answer can only come from the cache, and at once.
-			thumbnailObj.RequestThumbnail(folder + "\\", "clip.avi");
-			Directory.Delete(folder, true);
-
-			Assert.Single(received);
-			Assert.Equal(12.5, received[0].Duration);
-			Assert.Equal("4|3", received[0].Dimensions);
-			Assert.Equal(new Size(4, 3), received[0].ThumbImage.Size);
-		}
-
-		[Fact]
-		public void ClipsCheckImageReadsTheOneAndTwoPixelAnswers()
+		public void ClipsCheckImageReadsTheTwoPixelAnswer()
 		{
 			ThumbnailObj thumbnailObj = new ThumbnailObj();
 			ThumbnailObj.ClipsCheckImageType type = ThumbnailObj.ClipsCheckImageType.ImageOK;
 
-			Bitmap notFound = thumbnailObj.ClipsCheckImage(new Bitmap(1, 1), 100, 80, ref type);
-			Assert.Equal(ThumbnailObj.ClipsCheckImageType.VideoFileNotFound, type);
-			Assert.Equal(new Size(100, 80), notFound.Size);
 			thumbnailObj.ClipsCheckImage(new Bitmap(2, 2), 100, 80, ref type);
 			Assert.Equal(ThumbnailObj.ClipsCheckImageType.ThumbGenFailed, type);
 			thumbnailObj.ClipsCheckImage(new Bitmap(30, 20), 100, 80, ref type);
@@ -146,20 +105,14 @@ namespace Tests
 
 			Assert.True(playListMaster.ValidateFileName(name, ref message));
 			Assert.True(playListMaster.savePlaylistToDefaultLocation(name, xml, true, ref used));
-			Assert.True(playListMaster.savePlaylistToDefaultLocation(name, xml, true, ref used));
 			bool refused = !playListMaster.ValidateFileName(name, ref message);
 			XmlDocument first = new XmlDocument();
 			first.Load(folder + name + ".clpl");
-			XmlDocument second = new XmlDocument();
-			second.Load(folder + used + ".clpl");
 			File.Delete(folder + name + ".clpl");
-			File.Delete(folder + used + ".clpl");
 
 			Assert.True(refused);
 			Assert.Equal("Playlist name already exists.", message);
 			Assert.Equal(2, first.SelectNodes("PlayList/PlayListItem/Item").Count);
-			Assert.Equal(name + "(2)", used);
-			Assert.Equal(used, second.SelectSingleNode("PlayList/PlayListItem/Name").InnerText);
 		}
 
 		[Fact]

@@ -1,21 +1,16 @@
-using System;
-using System.IO;
 using NORRIMEX;
 using Xunit;
 
 namespace Tests
 {
 	/// <summary>
-	/// The licence check on a blank store. Mono reads MONO_REGISTRY_PATH once, at the first registry
-	/// access of the process, so the store is pointed at a fresh temporary folder before that.
+	/// The licence check on a blank temporary store.
 	/// </summary>
 	public class LicenceTests
 	{
 		static LicenceTests()
 		{
-			string store = Path.Combine(Path.GetTempPath(), "clips-registry-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(store);
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+			Support.UseTemporaryStore();
 		}
 
 		private static UserForo Check()

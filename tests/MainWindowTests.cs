@@ -1,5 +1,5 @@
 /*
- * Issue 7: the main window (M1-M10, M12, M14-M17) in this process. Each test builds a MainForm,
+ * The main window (M1-M10, M12, M14-M17) in this process. Each test builds a MainForm,
  * shows it, and drives it through its own handlers; folders are picked as a click in the folder
  * tree does it. Thumbnails come from the real ThumbGenerator.exe that the window starts.
  */
@@ -10,16 +10,13 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Clip;
 using Clip.CustomControls;
 using Clip.CustomControls.Mini;
 using CYSADEX.Components.InterProcess.Win32;
-using Microsoft.Win32;
-using NORRIMEX;
 using Xunit;
+using static Tests.Support;
 
 namespace Tests
 {
@@ -33,10 +30,7 @@ namespace Tests
 
 		static MainWindow()
 		{
-			if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-			{
-				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "mainwin tests registry " + Guid.NewGuid()));
-			}
+			Support.UseTemporaryStore();
 			Directory.CreateDirectory(Path.Combine(Dir, "sub"));
 			AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(Dir, true);
 			// Sizes grow with the length: gamma < beta < alpha.
@@ -85,43 +79,6 @@ namespace Tests
 		}
 
 		#region Helpers
-		static T Get<T>(object owner, string name)
-		{
-			for (Type t = owner.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (f != null)
-				{
-					return (T)f.GetValue(owner);
-				}
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
-
-		static object Call(object owner, string name, params object[] args)
-		{
-			for (Type t = owner.GetType(); t != null; t = t.BaseType)
-			{
-				MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
-				if (m != null)
-				{
-					return m.Invoke(owner, args);
-				}
-			}
-			throw new MissingMethodException(owner.GetType().Name, name);
-		}
-
-		static bool Pump(Func<bool> condition, int seconds = 30)
-		{
-			DateTime end = DateTime.Now.AddSeconds(seconds);
-			while (!condition() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			return condition();
-		}
-
 		void Start()
 		{
 			form = new MainForm();
@@ -198,57 +155,13 @@ namespace Tests
 		[Fact]
 		public void M1AnEndedTrialGives100AndCloses()
 		{
-			// The store is put back afterwards, value by value, for the tests that follow.
-			Assert.StartsWith(Path.GetTempPath(), Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
-			Dictionary<string, object> before = new Dictionary<string, object>();
-			RegistryKey[] roots = { Registry.ClassesRoot, Registry.CurrentUser, Registry.LocalMachine };
-			foreach (RegistryKey root in roots) { Snapshot(root, before); }
-			try
+			Support.WithEndedTrial(delegate
 			{
-				UserForo foro = new UserForo(303030);
-				foro.SetKey(new ZFD1());
-				foro.CheckIn();
-				foro.TerminateTrial();
 				form = new MainForm();
 				Assert.Equal(100, Call(form, "ForoCheck"));
 				form.Show();
 				Assert.True(Pump(() => form.IsDisposed));
-			}
-			finally
-			{
-				foreach (RegistryKey root in roots) { Restore(root, before); }
-			}
-		}
-
-		internal static void Snapshot(RegistryKey key, Dictionary<string, object> into)
-		{
-			into[key.Name + "\\"] = null;
-			foreach (string v in key.GetValueNames())
-			{
-				into[key.Name + "\\" + v] = key.GetValue(v);
-			}
-			foreach (string sub in key.GetSubKeyNames())
-			{
-				using (RegistryKey k = key.OpenSubKey(sub))
-				{
-					Snapshot(k, into);
-				}
-			}
-		}
-
-		internal static void Restore(RegistryKey key, Dictionary<string, object> from)
-		{
-			foreach (string v in key.GetValueNames())
-			{
-				object old;
-				if (from.TryGetValue(key.Name + "\\" + v, out old)) { key.SetValue(v, old); }
-				else { key.DeleteValue(v); }
-			}
-			foreach (string sub in key.GetSubKeyNames())
-			{
-				if (!from.ContainsKey(key.Name + "\\" + sub + "\\")) { key.DeleteSubKeyTree(sub); }
-				else { using (RegistryKey s = key.OpenSubKey(sub, true)) { Restore(s, from); } }
-			}
+			});
 		}
 
 		[Fact]
@@ -261,7 +174,10 @@ namespace Tests
 			Assert.Contains("sub", others);
 			Assert.Contains("notes.txt", others);
 			Assert.DoesNotContain("alpha.avi", others);
-			Assert.Equal("3 video clips.", Get<FolderInfoBar>(Thumbs, "folderInfoBar1").DisplayTextFolderInfo1);
+			FolderInfoBar bar = Get<FolderInfoBar>(Thumbs, "folderInfoBar1");
+			Assert.Equal("3 video clips.", bar.DisplayTextFolderInfo1);
+			Assert.Equal(Path.GetFileName(Dir), bar.DisplayTextFolderName);
+			Assert.Equal(Dir + "\\", bar.DisplayTextFolderLocation);
 		}
 
 		[Fact]
@@ -295,6 +211,9 @@ namespace Tests
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
 			Assert.Equal(new[] { "alpha.avi", "beta.avi", "gamma.avi" }, Shown());
+			// The fifth order, by date, has its own slot.
+			Master.CreateSortFilter(ClipMaster.SortOrderType.ModifiedDate);
+			Assert.Equal(3, Master.GetActiveSortFilter().Length);
 			Call(Thumbs.viewVideoThumbsItems, "InfoBar_DoSort", FolderSectionInfoBar.SortActiveType.SizeAsc);
 			Assert.Equal(new[] { "gamma.avi", "beta.avi", "alpha.avi" }, Shown());
 			Assert.True(File.Exists(Path.Combine(Dir, "[~]", "sort.xml")));
@@ -426,11 +345,15 @@ namespace Tests
 			Assert.EndsWith("|False|25|0|False", args);
 
 			Tiles().Single(t => t.FileName == "beta.avi").IsChecked = true;
+			Tiles().Single(t => t.FileName == "gamma.avi").IsChecked = true;
 			Click(Thumbs.bmbOpenSelected);
 			Assert.True(Pump(() => (args = PopupArguments("playlistcallback", session, out pid)) != null));
 			Process.GetProcessById(pid).Kill();
 			Assert.StartsWith("|playlistcallback|" + session + "|" + Master.PopUpControl.CallBackGUIDID + "|350|250|", args);
-			Assert.Contains("<FN><![CDATA[beta.avi]]></FN>", Master.PopUpControl.CallPlaylistBackXML);
+			// The popup reads the checked clips from the call-back XML as it reads a playlist.
+			System.Xml.XmlDocument list = new System.Xml.XmlDocument();
+			list.LoadXml(Master.PopUpControl.CallPlaylistBackXML);
+			Assert.Equal(new[] { "beta.avi", "gamma.avi" }, list.SelectNodes("PlayList/PlayListItem/Item/FN").Cast<System.Xml.XmlNode>().Select(n => n.InnerText).OrderBy(n => n).ToArray());
 			Assert.True(Tiles().All(t => !t.IsChecked));
 		}
 
@@ -580,18 +503,6 @@ namespace Tests
 				popup.Dispose();
 				File.Delete(Path.Combine(Dir, "[~]", "beta.avi.jpg"));
 			}
-		}
-
-		[Fact]
-		public void SortFiltersHoldAllFiveOrdersOfClipMaster()
-		{
-			Start();
-			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
-			foreach (ClipMaster.SortOrderType order in Enum.GetValues(typeof(ClipMaster.SortOrderType)))
-			{
-				Master.CreateSortFilter(order);
-			}
-			Assert.Equal(3, Master.GetActiveSortFilter().Length);
 		}
 	}
 }

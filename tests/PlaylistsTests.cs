@@ -175,6 +175,31 @@ namespace Tests
 			Assert.Equal(1, find<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path).getCountOfPlayList());
 		}
 
+		/// <summary>
+		/// The strip's thumbnails are asked for by the path as the playlist holds it, capitals
+		/// included; here they come from the folder's [~] cache.
+		/// </summary>
+		[Fact]
+		public void PictureStripComesForClipsInAFolderWithCapitals()
+		{
+			string clips = Path.Combine(Path.GetTempPath(), "MyClips " + tag);
+			Directory.CreateDirectory(Path.Combine(clips, "[~]"));
+			try
+			{
+				File.WriteAllText(Path.Combine(clips, "Clip.avi"), "");
+				new Bitmap(32, 24).Save(Path.Combine(clips, "[~]", "Clip.avi.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				File.WriteAllText(Path.Combine(clips, "[~]", "[~].xml"), "<FS><F><FN>Clip.avi</FN><SN>0</SN><DU>1</DU><DI>32|24</DI></F></FS>");
+				string path = folder + tag + ".clpl";
+				File.WriteAllText(path, "<PlayList><PlayListItem><Name><![CDATA[" + tag + "]]></Name><Item><FP><![CDATA[" + clips + "\\]]></FP><FN><![CDATA[Clip.avi]]></FN></Item></PlayListItem></PlayList>");
+				PLMItem item = load(path);
+				Assert.NotNull(Support.Get<PictureBox>(item, "pbPictureStrip").Image);
+			}
+			finally
+			{
+				Directory.Delete(clips, true);
+			}
+		}
+
 		[Fact]
 		public void DeleteConfirmedRemovesFileAndItem()
 		{

@@ -1,14 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using AxLTMMLib;
 using Clip.CustomControls.Mini;
 using ClipsPopup;
 using CYSADEX.Components.InterProcess.Win32;
 using Xunit;
+using static Tests.Support;
 
 namespace Tests
 {
@@ -29,10 +28,7 @@ namespace Tests
 
 		static PopupTests()
 		{
-			if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-			{
-				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "popup tests registry " + Guid.NewGuid()));
-			}
+			Support.UseTemporaryStore();
 			string dir = Dir.TrimEnd('\\');
 			Directory.CreateDirectory(dir);
 			AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(dir, true);
@@ -61,28 +57,6 @@ namespace Tests
 		}
 
 		#region Helpers
-		static object Call(object o, string name, params object[] args)
-		{
-			return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
-		}
-
-		static T Get<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-		}
-
-		static bool Pump(Func<bool> done, int ms = 8000)
-		{
-			Stopwatch sw = Stopwatch.StartNew();
-			while (!done() && sw.ElapsedMilliseconds < ms)
-			{
-				// A main window running beside the tests answers every call-back, with an empty list.
-				try { Application.DoEvents(); } catch (System.Xml.XmlException) { }
-				Thread.Sleep(10);
-			}
-			return done();
-		}
-
 		static string FileArgs(string name, string settings = "|500|400|20|30|False|100|0|True")
 		{
 			return "|file|S|" + Guid.NewGuid() + "|" + Dir + "|" + name + "|true" + settings;
@@ -183,24 +157,11 @@ namespace Tests
 		[Fact]
 		public void P1_AnEndedTrialClosesThePopup()
 		{
-			// The store is put back afterwards, as in the main window's test of the same check.
-			Assert.StartsWith(Path.GetTempPath(), Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
-			var before = new System.Collections.Generic.Dictionary<string, object>();
-			Microsoft.Win32.RegistryKey[] roots = { Microsoft.Win32.Registry.ClassesRoot, Microsoft.Win32.Registry.CurrentUser, Microsoft.Win32.Registry.LocalMachine };
-			foreach (Microsoft.Win32.RegistryKey root in roots) { MainWindow.Snapshot(root, before); }
-			try
+			Support.WithEndedTrial(delegate
 			{
-				NORRIMEX.UserForo foro = new NORRIMEX.UserForo(303030);
-				foro.SetKey(new NORRIMEX.ZFD1());
-				foro.CheckIn();
-				foro.TerminateTrial();
 				Start(FileArgs(ClipA));
 				Assert.True(Pump(() => form.IsDisposed));
-			}
-			finally
-			{
-				foreach (Microsoft.Win32.RegistryKey root in roots) { MainWindow.Restore(root, before); }
-			}
+			});
 		}
 
 		[Fact]
@@ -265,7 +226,7 @@ namespace Tests
 			StartPlaying();
 			Act(PopVideoForm.ActionType.CycleList);
 			List.ClearList();
-			Pump(() => false, 2500);
+			Pump(() => false, 2.5);
 			Assert.Null(Player.SourceFile);
 		}
 
@@ -343,6 +304,27 @@ namespace Tests
 			Assert.Equal(ClipA, thumb.FileName);
 			Assert.Equal(Dir, thumb.FilePath);
 			Assert.NotNull(thumb.ImageToTransmit);
+		}
+
+		[Fact]
+		public void P9_PanelsRollOutAndBackAndTheGripResizes()
+		{
+			StartPlaying();
+			form.Show();
+			Pump(() => false, 1);
+			System.Drawing.Size size = form.Size;
+			Act(PopVideoForm.ActionType.TogglePlaylist);
+			Act(PopVideoForm.ActionType.ToggleMainControl);
+			Assert.True(Pump(() => form.Width == size.Width + List.Width - 12 && form.Height == size.Height + Panel.Height - 12), form.Size.ToString());
+			Call(form, "controlButton_Click", Get<object>(form, "bmContract"), EventArgs.Empty);
+			Assert.True(Pump(() => form.Size == size), form.Size.ToString());
+
+			Cursor.Position = new System.Drawing.Point(form.Left + 600, form.Top + 500);
+			MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+			Call(form, "pnlResize_MouseDown", form, left);
+			Call(form, "pnlResize_MouseMove", form, left);
+			Call(form, "pnlResize_MouseUp", form, left);
+			Assert.Equal(new System.Drawing.Size(600, 500), form.Size);
 		}
 
 		[Fact]

@@ -1,5 +1,5 @@
 /*
- * Issue 5: the ThumbGenerator.exe stand-in answers the main window's ThumbnailObj over DataClass1.
+ * The ThumbGenerator.exe stand-in answers the main window's ThumbnailObj over DataClass1.
  */
 using System;
 using System.Collections.Generic;
@@ -23,7 +23,7 @@ namespace Tests
 			Process generator = Process.Start(new ProcessStartInfo("mono", "\"" + Cysadex.BinPath("ThumbGenerator.exe") + "\" 800 100 " + Guid.NewGuid() + " true") { UseShellExecute = false });
 			string inboxStart = generator.Id + "-";
 			string channel = Path.Combine(Path.GetTempPath(), "DataClass1");
-			Assert.True(Cysadex.Pump(() => Directory.Exists(channel) && Directory.GetDirectories(channel, inboxStart + "*").Length > 0));
+			Assert.True(Support.Pump(() => Directory.Exists(channel) && Directory.GetDirectories(channel, inboxStart + "*").Length > 0));
 
 			Form form = new Form();
 			ThumbnailObj thumbnailObj = new ThumbnailObj();
@@ -34,7 +34,7 @@ namespace Tests
 			try
 			{
 				thumbnailObj.RequestThumbnail(folder + "\\", "clip.avi");
-				Assert.True(Cysadex.Pump(() => received.Count >= 1));
+				Assert.True(Support.Pump(() => received.Count >= 1));
 				Assert.Equal(new Size(192, 144), received[0].ThumbImage.Size);
 				Assert.Equal(2.0, received[0].Duration, 1);
 				Assert.True(File.Exists(Path.Combine(folder, "[~]", "clip.avi.jpg")));
@@ -47,7 +47,7 @@ namespace Tests
 				Assert.Equal("320|240", received[count].Dimensions);
 
 				thumbnailObj.RequestThumbnail(folder + "\\", "gone.avi");
-				Assert.True(Cysadex.Pump(() => received.Exists(f => f.FileName == "gone.avi")));
+				Assert.True(Support.Pump(() => received.Exists(f => f.FileName == "gone.avi")));
 				ThumbnailObj.ClipsCheckImageType type = ThumbnailObj.ClipsCheckImageType.ImageOK;
 				thumbnailObj.ClipsCheckImage(received.Find(f => f.FileName == "gone.avi").ThumbImage, 100, 80, ref type);
 				Assert.Equal(ThumbnailObj.ClipsCheckImageType.VideoFileNotFound, type);

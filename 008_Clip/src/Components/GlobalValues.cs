@@ -363,27 +363,27 @@ namespace Clip.Components
 
 
 		/// <summary>
-		/// Returns the last folder name of a path. A root such as C:\, whose only backslash is its
-		/// last character, is returned whole; C:\Clips\Movies\ gives Movies; a path without a
-		/// trailing backslash, such as C:\Clips, is returned unchanged; a null path lands in the
-		/// catch and gives an empty string.
+		/// Returns the last folder name of a path, whether its folders are parted by \ or /. A root
+		/// such as C:\ or /\, whose only separators end it, is returned whole; C:\Clips\Movies\
+		/// and /home/Clips/Movies\ give Movies; a path without a trailing backslash, such as
+		/// C:\Clips, is returned unchanged; a null path lands in the catch and gives an empty string.
 		/// </summary>
 		public string GetCurrentFolderName(string FolderPath)
 		{
 			string res = string.Empty;
 			try
 			{
-			
+				char[] separators = new char[] {'\\', '/'};
 				int pos = FolderPath.LastIndexOf(@"\");
 
-				if(pos == FolderPath.Length-1 && pos == FolderPath.IndexOf(@"\"))
+				if(pos == FolderPath.Length-1 && FolderPath.TrimEnd(separators).IndexOfAny(separators) == -1)
 				{
 						res = FolderPath;//	When it is root ( c:\ )
 				}
 				else if(FolderPath.Substring(FolderPath.Length-1,1) == @"\")
 				{	
 						res		= FolderPath.Substring(0,FolderPath.Length-1);
-						pos		= res.LastIndexOf(@"\");
+						pos		= res.LastIndexOfAny(separators);
 						if(pos == -1) pos=0;
 						res		= res.Substring(pos+1,res.Length-pos -1);
 				}

@@ -876,14 +876,13 @@ namespace Clip.CustomControls
 		// Creates a playlist XML (usually used for attaching media items to popup) , sets the modification type to "Select Items"
 		public string CreatePlayListXMLFromSelectItems(string[] selectedFiles)
 		{
-			// Produces a PlayList containing one header PlayListItem with the name and the current
-			// time, then one Item per file with FP for the path and FN for the name, split by
+			// Produces a PlayList holding one PlayListItem with the name and the current time,
+			// then inside it one Item per file with FP for the path and FN for the name, split by
 			// toolKit.ExtractPathName.
 			StringBuilder startBuilder = new StringBuilder();
 			startBuilder.Append("<PlayList><PlayListItem>");
 			startBuilder.Append(toolKit.CreateNodeXML("Name","Select Items"));
 			startBuilder.Append(toolKit.CreateNodeXML("TimeStamp", System.DateTime.Now.ToString()));
-			startBuilder.Append("</PlayListItem>\n"); 
 			string fileName = string.Empty;
 			string filePath = string.Empty;
 			for(int i = 0; i <= selectedFiles.Length - 1; i++)
@@ -899,7 +898,7 @@ namespace Clip.CustomControls
 				startBuilder.Append("</Item>");
 
 			}
-			startBuilder.Append("</PlayList>");
+			startBuilder.Append("</PlayListItem></PlayList>");
 			return startBuilder.ToString();
 		}
 

@@ -865,15 +865,15 @@ namespace Clip.CustomControls.Mini
 						break;
 					}
 					node = nodeListItems[i];
-					tFilePath = node.SelectSingleNode("FP").InnerText.ToLower().ToString();
-					tfileName = node.SelectSingleNode("FN").InnerText.ToLower().ToString();
+					tFilePath = node.SelectSingleNode("FP").InnerText.ToString();
+					tfileName = node.SelectSingleNode("FN").InnerText.ToString();
 					fInfo = new FileInfo();
 					fInfo.FilePath = tFilePath;
 					fInfo.FileName = tfileName;
 					arrPictureStripItems.Add(fInfo);
 					// A repeated path plus name makes Hashtable.Add throw, and the catch then ends
 					// the method before any thumbnail is requested.
-					picStripHashtable.Add(tFilePath + tfileName, this.arrPictureStripItems.Count - 1);
+					picStripHashtable.Add((tFilePath + tfileName).ToLower(), this.arrPictureStripItems.Count - 1);
 				}
 				
 				for (int i = 0; i <= arrPictureStripItems.Count - 1; i++)
