@@ -6,7 +6,8 @@
  * keeps the [~] cache of the clip's folder (<name>.jpg at most 192 pixels and an F entry in [~].xml)
  * and replies [ReturnSingleRequestImage]; a missing video is answered with a 1x1 image and a failed
  * grab with a 2x2 image, the sizes ThumbnailObj.ClipsCheckImage reads. [CacheClean] drops the cache
- * of videos no longer in the folder, CloseWindow ends the program, and other commands are ignored.
+ * of videos no longer in the folder, CloseWindow with its own session id (the third argument) ends
+ * the program, and other commands are ignored.
  */
 using System;
 using System.Diagnostics;
@@ -37,11 +38,13 @@ namespace ThumbGenerator
 		#region Variables
 		private CopyData copyData = null;
 		private ToolKit toolKit = new ToolKit();
+		private static string sessionID = null;
 		#endregion
 
 		[STAThread]
 		static void Main(string[] args)
 		{
+			sessionID = (args.Length > 2) ? args[2] : null;
 			new ThumbGeneratorForm();
 			Application.Run();
 		}
@@ -74,7 +77,8 @@ namespace ThumbGenerator
 			{
 				cacheClean(dataReceived.DirectoryLocation);
 			}
-			else if (dataReceived.CommandLine == C_CLOSE_WINDOW)
+			// FileCache.sendDataItem carries the session id in FileName.
+			else if (dataReceived.CommandLine == C_CLOSE_WINDOW && dataReceived.FileName == sessionID)
 			{
 				copyData.Channels.Clear();
 				Application.Exit();
