@@ -4,7 +4,8 @@
  * time as folders are expanded. let_SelectedFolder takes a path that may end in a separator and
  * selects that folder without raising Click; SelectedFolder returns a cFolder whose FullPath has
  * no trailing separator; after a user's click has changed the selection, Click goes to the advised
- * __FolderView sink. Settings that change nothing here are stored and returned.
+ * __FolderView sink. Settings that change nothing here are stored and returned; the other members
+ * that nothing in the project calls throw NotSupportedException.
  */
 namespace StandIns
 {
@@ -200,17 +201,17 @@ namespace StandIns
 
         public int hWndTV
         {
-            get { return tree.Handle.ToInt32(); }
+            get { throw new NotSupportedException(); }
         }
 
         public cFoldersCol Folders
         {
-            get { return null; }
+            get { throw new NotSupportedException(); }
         }
 
         public cFolder FirstVisibleFolder
         {
-            get { return (tree.TopNode == null) ? null : new FolderStandIn(TrimPath((string)tree.TopNode.Tag)); }
+            get { throw new NotSupportedException(); }
         }
 
         public efvAppearance Appearance
@@ -383,54 +384,27 @@ namespace StandIns
 
         public void AboutBox()
         {
+            throw new NotSupportedException();
         }
 
         public int GetVisibleCount()
         {
-            return tree.VisibleCount;
+            throw new NotSupportedException();
         }
 
         public cFolder HitTest(float x, float y, ref efvHitTest location)
         {
-            TreeNode node = tree.GetNodeAt((int)x, (int)y);
-            if (node == null)
-            {
-                return null;
-            }
-            location = efvHitTest.fvhOnLabel;
-            return new FolderStandIn(TrimPath((string)node.Tag));
+            throw new NotSupportedException();
         }
 
-        /// <summary>
-        /// Re-reads the subfolders of the folder at the path (and of its parent with bParent).
-        /// </summary>
         public bool UpdateItem(string sFullPath, bool bParent)
         {
-            TreeNode node = FindNode(sFullPath);
-            if (node != null && bParent && node.Parent != null)
-            {
-                node = node.Parent;
-            }
-            if (node == null)
-            {
-                return false;
-            }
-            bool expanded = node.IsExpanded;
-            node.Nodes.Clear();
-            node.Nodes.Add(new TreeNode());
-            if (expanded)
-            {
-                node.Expand();
-            }
-            return true;
+            throw new NotSupportedException();
         }
 
         public void RefreshFolders()
         {
-            foreach (TreeNode node in tree.Nodes)
-            {
-                UpdateItem((string)node.Tag, false);
-            }
+            throw new NotSupportedException();
         }
 
         public void let_SelectedFolder(ref object param0)
@@ -499,8 +473,8 @@ namespace StandIns
             public void set_Selected(ref bool p0) { selected = p0; }
             public string get_Tag() { return tag; }
             public void set_Tag(ref string p0) { tag = p0; }
-            public stdole.StdPicture get_LargeIcon(efvIconStyle Style) { return null; }
-            public void EnsureVisible() { }
+            public stdole.StdPicture get_LargeIcon(efvIconStyle Style) { throw new NotSupportedException(); }
+            public void EnsureVisible() { throw new NotSupportedException(); }
         }
     }
 }

@@ -4,7 +4,8 @@
  * included, however large LargeChange is), SmallChange and LargeChange are the steps. Events go to
  * the advised __ScrollbarPlus sink: Scroll while the thumb is dragged, Change after any other
  * change of Value, whether made by the user or set by code. Settings that change nothing here are
- * stored and returned.
+ * stored and returned; the other members that nothing in the project calls throw
+ * NotSupportedException.
  */
 namespace StandIns
 {
@@ -132,12 +133,12 @@ namespace StandIns
 
         public int hDC
         {
-            get { return 0; }
+            get { throw new NotSupportedException(); }
         }
 
         public int hWnd
         {
-            get { return bar.Handle.ToInt32(); }
+            get { throw new NotSupportedException(); }
         }
 
         public VBRUN.MousePointerConstants MousePointer
@@ -212,12 +213,12 @@ namespace StandIns
 
         public void About()
         {
+            throw new NotSupportedException();
         }
 
         public void Increment(CSLSBIncrementConstants Increment, int Custom)
         {
-            int[] steps = { smallChange, largeChange, -smallChange, -largeChange, Custom };
-            SetValue(value + steps[(int)Increment]);
+            throw new NotSupportedException();
         }
 
         /// <summary>
@@ -232,12 +233,12 @@ namespace StandIns
 
         public CSLSBHitTestConstants GetMouseHitTest()
         {
-            return CSLSBHitTestConstants.sbhtNone;
+            throw new NotSupportedException();
         }
 
         public CSLSBHitTestConstants HitTest(int x, int y)
         {
-            return CSLSBHitTestConstants.sbhtNone;
+            throw new NotSupportedException();
         }
 
         #endregion
