@@ -1,9 +1,8 @@
 /*
  * Wraps the LTMMLib convert control in an AxHost. Neither program creates one, and no stand-in
- * control exists for its class id, so only the event side is here: CreateSink offers an
- * AxltmmConvertCtrlEventMulticaster to the hosted control (there is none, so the attempt is
- * swallowed), and the internal RaiseOn methods invoke the public events' delegate fields when
- * they are not null.
+ * control exists for its class id, so only what AxltmmConvertCtrlEventMulticaster calls is here:
+ * the internal RaiseOn methods, which invoke the public events' delegate fields when they are not
+ * null.
  */
 namespace AxLTMMLib
 {
@@ -18,10 +17,6 @@ namespace AxLTMMLib
     [DesignTimeVisibleAttribute(true)]
     public class AxltmmConvertCtrl : AxHost
     {
-        private AxltmmConvertCtrlEventMulticaster eventMulticaster;
-
-        private AxHost.ConnectionPointCookie cookie;
-
         private _IltmmConvertCtrlEvents_ProgressEventHandler progress;
 
         private EventHandler userAbort;
@@ -104,35 +99,6 @@ namespace AxLTMMLib
             remove
             {
                 this.started = ((EventHandler)(System.Delegate.Remove(this.started, value)));
-            }
-        }
-
-        /// <summary>
-        ///Create and hook-up the Event Listener.
-        ///</summary>
-        protected override void CreateSink()
-        {
-            try
-            {
-                eventMulticaster = new AxltmmConvertCtrlEventMulticaster(this);
-                cookie = new AxHost.ConnectionPointCookie(this.GetOcx(), eventMulticaster, typeof(LTMMLib._IltmmConvertCtrlEvents));
-            }
-            catch (System.Exception )
-            {
-            }
-        }
-
-        /// <summary>
-        ///Disconnect the Event Listener.
-        ///</summary>
-        protected override void DetachSink()
-        {
-            try
-            {
-                cookie.Disconnect();
-            }
-            catch (System.Exception )
-            {
             }
         }
 
