@@ -1,5 +1,5 @@
 /*
- * Reference to the popup video kept by ClipMaster; nothing reads it yet.
+ * Reference to the popup video kept by ClipMaster.
  */
 namespace Clip
 {

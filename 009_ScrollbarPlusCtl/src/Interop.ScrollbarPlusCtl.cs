@@ -1025,52 +1025,68 @@ namespace ScrollbarPlusCtl
         /// The properties and the event subscriptions go to the COM object in the same way.
         /// </summary>
         [DispId(1745027084)]
-        public virtual extern bool Redraw { get; set; }
+        public virtual extern bool Redraw { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027083)]
-        public virtual extern bool SilentErrors { get; set; }
+        public virtual extern bool SilentErrors { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027081)]
-        public virtual extern bool UseVisualStyles { get; set; }
+        public virtual extern bool UseVisualStyles { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027080)]
-        public virtual extern int hDC { get; }
+        public virtual extern int hDC { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(-515)]
-        public virtual extern int hWnd { get; }
+        public virtual extern int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(-500)]
-        public virtual extern bool AutoSize { get; set; }
+        public virtual extern bool AutoSize { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(-514)]
-        public virtual extern bool Enabled { get; set; }
+        public virtual extern bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027079)]
-        public virtual extern VBRUN.MousePointerConstants MousePointer { get; set; }
+        public virtual extern VBRUN.MousePointerConstants MousePointer { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027078)]
-        public virtual extern stdole.StdPicture MouseIcon { get; set; }
+        public virtual extern stdole.StdPicture MouseIcon { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(-520)]
-        public virtual extern CSLSBAppearanceConstants Appearance { get; set; }
+        public virtual extern CSLSBAppearanceConstants Appearance { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027077)]
-        public virtual extern int LargeChange { get; set; }
+        public virtual extern int LargeChange { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027076)]
-        public virtual extern int SmallChange { get; set; }
+        public virtual extern int SmallChange { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027075)]
-        public virtual extern int Value { get; set; }
+        public virtual extern int Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027074)]
-        public virtual extern int Max { get; set; }
+        public virtual extern int Max { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027073)]
-        public virtual extern int Min { get; set; }
+        public virtual extern int Min { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1745027072)]
-        public virtual extern CSLSBOrientationConstants Orientation { get; set; }
+        public virtual extern CSLSBOrientationConstants Orientation { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_MouseExit(__ScrollbarPlus_MouseExitEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_MouseExit(__ScrollbarPlus_MouseExitEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_MouseEnter(__ScrollbarPlus_MouseEnterEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_MouseEnter(__ScrollbarPlus_MouseEnterEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_Resize(__ScrollbarPlus_ResizeEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_Resize(__ScrollbarPlus_ResizeEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_MouseUp(__ScrollbarPlus_MouseUpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_MouseUp(__ScrollbarPlus_MouseUpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_MouseMove(__ScrollbarPlus_MouseMoveEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_MouseMove(__ScrollbarPlus_MouseMoveEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_MouseDown(__ScrollbarPlus_MouseDownEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_MouseDown(__ScrollbarPlus_MouseDownEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_Scroll(__ScrollbarPlus_ScrollEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_Scroll(__ScrollbarPlus_ScrollEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void add_Change(__ScrollbarPlus_ChangeEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void remove_Change(__ScrollbarPlus_ChangeEventHandler handler);
     }
 }

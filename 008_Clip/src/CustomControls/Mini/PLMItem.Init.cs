@@ -18,9 +18,7 @@ namespace Clip.CustomControls.Mini
 		/// </summary>
 		private void initializeCustomControls()
 		{
-			PLMItemVideo sizeSample = new PLMItemVideo();
-			this.IVSize = sizeSample.Size;
-			sizeSample.Dispose();
+			this.IVSize = new System.Drawing.Size(PLMItemVideo.C_Width, PLMItemVideo.C_Height);
 
 			setUpButtonBasic(this.bmbExpandOne, this.pb1);
 			setUpButtonCustom(this.bmbOpen, this.pbPop0, this.pbPop1, this.pbPop1, this.pbPop1, this.pbPop2);
