@@ -75,6 +75,13 @@ namespace Tests
 				{
 					Get<CopyData>(owner, "copyData").Channels.Remove("DataClass1");
 				}
+				// A window that closes at once closes before its ThumbGenerator listens for the
+				// CloseWindow of its session.
+				int pid;
+				if (Arguments("ThumbGenerator.exe", " " + Get<Clip.Components.FileCache>(form, "fileCache").ThumbGeneratorSessionGUID + " ", out pid) != null)
+				{
+					Process.GetProcessById(pid).Kill();
+				}
 			}
 		}
 
@@ -307,8 +314,8 @@ namespace Tests
 			}
 		}
 
-		// The command line of the popup started with this session's id, and its process.
-		static string PopupArguments(string mode, string session, out int pid)
+		// The command line of the program started with these arguments, from them on, and its process.
+		static string Arguments(string program, string arguments, out int pid)
 		{
 			pid = 0;
 			foreach (string proc in Directory.GetDirectories("/proc"))
@@ -316,8 +323,8 @@ namespace Tests
 				try
 				{
 					string line = File.ReadAllText(Path.Combine(proc, "cmdline")).Replace('\0', ' ');
-					int at = line.IndexOf("|" + mode + "|" + session + "|");
-					if (at >= 0 && line.Contains("ClipsPopup.exe"))
+					int at = line.IndexOf(arguments);
+					if (at >= 0 && line.Contains(program))
 					{
 						pid = int.Parse(Path.GetFileName(proc));
 						return line.Substring(at).TrimEnd();
@@ -339,7 +346,7 @@ namespace Tests
 			ListVideoThumbItemCtrl alpha = Tiles().Single(t => t.FileName == "alpha.avi");
 			Call(alpha, "bmButton_Click", Get<object>(alpha, "bmPopupNew"), EventArgs.Empty);
 			string args = null;
-			Assert.True(Pump(() => (args = PopupArguments("file", session, out pid)) != null));
+			Assert.True(Pump(() => (args = Arguments("ClipsPopup.exe", "|file|" + session + "|", out pid)) != null));
 			Process.GetProcessById(pid).Kill();
 			Assert.True(args.StartsWith("|file|" + session + "|" + Master.GlobalValues.ListPopupGUID[0] + "|" + Dir + "\\|alpha.avi|true|350|250|"), args);
 			Assert.EndsWith("|False|25|0|False", args);
@@ -347,7 +354,7 @@ namespace Tests
 			Tiles().Single(t => t.FileName == "beta.avi").IsChecked = true;
 			Tiles().Single(t => t.FileName == "gamma.avi").IsChecked = true;
 			Click(Thumbs.bmbOpenSelected);
-			Assert.True(Pump(() => (args = PopupArguments("playlistcallback", session, out pid)) != null));
+			Assert.True(Pump(() => (args = Arguments("ClipsPopup.exe", "|playlistcallback|" + session + "|", out pid)) != null));
 			Process.GetProcessById(pid).Kill();
 			Assert.StartsWith("|playlistcallback|" + session + "|" + Master.PopUpControl.CallBackGUIDID + "|350|250|", args);
 			// The popup reads the checked clips from the call-back XML as it reads a playlist.
