@@ -20,18 +20,6 @@ namespace Tests
 {
 	public class Cysadex
 	{
-		internal static string BinPath(string fileName)
-		{
-			return Path.Combine(Path.GetDirectoryName(typeof(CopyData).Assembly.Location), fileName);
-		}
-
-		internal static string NewFolder()
-		{
-			string folder = Path.Combine(Path.GetTempPath(), "cysadex-" + Guid.NewGuid().ToString());
-			Directory.CreateDirectory(folder);
-			return folder;
-		}
-
 		[Fact]
 		public void CopyDataReachesTheRegisteredChannelsOfAnotherProcess()
 		{
@@ -54,7 +42,7 @@ namespace Tests
 			};
 			vpOnly.DataReceived += delegate(object sender, DataReceivedEventArgs e) { if (ofSession(e.Data, session)) { receivedVPOnly.Add(e.Data); } };
 
-			Process peer = Process.Start(new ProcessStartInfo("mono", "\"" + BinPath("CopyDataPeer.exe") + "\" " + session) { UseShellExecute = false });
+			Process peer = Process.Start(new ProcessStartInfo("mono", "\"" + Support.BinPath("CopyDataPeer.exe") + "\" " + session) { UseShellExecute = false });
 			Assert.True(Support.Pump(() => received.Count >= 2));
 			DataClass1 echo = new DataClass1("Echo");
 			echo.SessionID = session;

@@ -281,7 +281,7 @@ namespace Tests
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
 				{
-					Button button = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+					Button button = ControlsOf<Button>(f).Find(b => b.Text == "OK");
 					if (button != null) { button.PerformClick(); }
 				}
 			};
@@ -302,15 +302,6 @@ namespace Tests
 			finally
 			{
 				ok.Dispose();
-			}
-		}
-
-		static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				yield return c;
-				foreach (Control d in AllControls(c)) { yield return d; }
 			}
 		}
 

@@ -7,6 +7,7 @@ using Clip.CustomControls;
 using Clip.CustomControls.Mini;
 using CYSADEX.Clips;
 using Xunit;
+using static Tests.Support;
 using FileInfo = CYSADEX.Clips.FileInfo;
 
 namespace Tests
@@ -52,23 +53,12 @@ namespace Tests
 			form.Show();
 			manager.LoadAllPlayLists(PlayListManagerCtrl.SortStateType.Name);
 			Application.DoEvents();
-			return find<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path);
-		}
-
-		static List<T> find<T>(Control c) where T : Control
-		{
-			List<T> found = new List<T>();
-			foreach (Control child in c.Controls)
-			{
-				if (child is T) found.Add((T)child);
-				found.AddRange(find<T>(child));
-			}
-			return found;
+			return ControlsOf<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path);
 		}
 
 		static void click(Control tile, string text)
 		{
-			find<Button>(tile).Find(b => b.Text == text).PerformClick();
+			ControlsOf<Button>(tile).Find(b => b.Text == text).PerformClick();
 		}
 
 		/// <summary>
@@ -112,14 +102,13 @@ namespace Tests
 			Assert.Equal(2, item.getCountOfPlayList());
 
 			item.Expanded = true;
-			Assert.Equal(2, find<PLMItemVideo>(item).Count);
+			Assert.Equal(2, ControlsOf<PLMItemVideo>(item).Count);
 
 			DataObject drag = new DataObject(DataFormats.Text, ClipDir + "<|>c.avi");
-			typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-				.Invoke(item, new object[] { new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+			Call(item, "OnDragDrop", new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 			Assert.Equal("a.avi,b.avi,c.avi,", names(path));
 
-			List<PLMItemVideo> tiles = find<PLMItemVideo>(item);
+			List<PLMItemVideo> tiles = ControlsOf<PLMItemVideo>(item);
 			click(tiles.Find(t => t.FileName == "a.avi"), ">");
 			answer("a.avi", "a.avi", "b.avi", "c.avi");
 			Assert.Equal("b.avi,a.avi,c.avi,", names(path));
@@ -152,7 +141,7 @@ namespace Tests
 			PLMItem item = load(path);
 
 			item.TextBoxState = EditableTextBox.TextBoxStateType.Editing;
-			find<TextBox>(item.TextBoxPlayListName)[0].Text = tag + "y";
+			ControlsOf<TextBox>(item.TextBoxPlayListName)[0].Text = tag + "y";
 			item.TextBoxState = EditableTextBox.TextBoxStateType.Display;
 
 			Assert.False(File.Exists(path));
@@ -172,7 +161,7 @@ namespace Tests
 			load(write(tag + "A"));
 			string path = write(tag + "Mixed", "a.avi");
 			manager.UpdatePlayListDisplay((tag + "Mixed.clpl").ToLower());
-			Assert.Equal(1, find<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path).getCountOfPlayList());
+			Assert.Equal(1, ControlsOf<PLMItem>(manager).Find(i => i.FilePathNamePlayList == path).getCountOfPlayList());
 		}
 
 		/// <summary>
@@ -192,7 +181,7 @@ namespace Tests
 				string path = folder + tag + ".clpl";
 				File.WriteAllText(path, "<PlayList><PlayListItem><Name><![CDATA[" + tag + "]]></Name><Item><FP><![CDATA[" + clips + "\\]]></FP><FN><![CDATA[Clip.avi]]></FN></Item></PlayListItem></PlayList>");
 				PLMItem item = load(path);
-				Assert.NotNull(Support.Get<PictureBox>(item, "pbPictureStrip").Image);
+				Assert.NotNull(Get<PictureBox>(item, "pbPictureStrip").Image);
 			}
 			finally
 			{
@@ -210,13 +199,13 @@ namespace Tests
 			ok.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms)
-					if (f != form) { Button b = find<Button>(f).Find(x => x.Text == "OK"); if (b != null) { ok.Stop(); b.PerformClick(); return; } }
+					if (f != form) { Button b = ControlsOf<Button>(f).Find(x => x.Text == "OK"); if (b != null) { ok.Stop(); b.PerformClick(); return; } }
 			};
 			ok.Start();
-			((Button)typeof(PLMItem).GetField("bmbDelete", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(item)).PerformClick();
+			Get<Button>(item, "bmbDelete").PerformClick();
 
 			Assert.False(File.Exists(path));
-			Assert.DoesNotContain(item, find<PLMItem>(manager));
+			Assert.DoesNotContain(item, ControlsOf<PLMItem>(manager));
 		}
 	}
 }

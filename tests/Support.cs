@@ -11,7 +11,8 @@ namespace Tests
 {
 	/// <summary>
 	/// What the test classes share: the message pump, reaching fields and handlers the way the
-	/// program's own events do, the temporary licence store, and an ended trial.
+	/// program's own events do, the programs in bin/, the temporary licence store, and an ended
+	/// trial.
 	/// </summary>
 	internal static class Support
 	{
@@ -56,6 +57,28 @@ namespace Tests
 				}
 			}
 			throw new MissingMethodException(owner.GetType().Name, name);
+		}
+
+		/// <summary>
+		/// The controls of type T inside the parent, at any depth.
+		/// </summary>
+		internal static List<T> ControlsOf<T>(Control parent) where T : Control
+		{
+			List<T> found = new List<T>();
+			foreach (Control child in parent.Controls)
+			{
+				if (child is T) found.Add((T)child);
+				found.AddRange(ControlsOf<T>(child));
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// A program built beside the parts under test, in bin/.
+		/// </summary>
+		internal static string BinPath(string fileName)
+		{
+			return Path.Combine(Path.GetDirectoryName(typeof(Support).Assembly.Location), fileName);
 		}
 
 		/// <summary>

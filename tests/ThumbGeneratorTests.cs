@@ -18,9 +18,10 @@ namespace Tests
 		[Fact]
 		public void ThumbnailObjGetsFramesDurationsAndTheCacheFromThumbGenerator()
 		{
-			string folder = Cysadex.NewFolder();
+			string folder = Path.Combine(Path.GetTempPath(), "thumbgenerator-" + Guid.NewGuid());
+			Directory.CreateDirectory(folder);
 			Process.Start(new ProcessStartInfo("ffmpeg", "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=10 \"" + Path.Combine(folder, "clip.avi") + "\"") { UseShellExecute = false }).WaitForExit();
-			Process generator = Process.Start(new ProcessStartInfo("mono", "\"" + Cysadex.BinPath("ThumbGenerator.exe") + "\" 800 100 " + Guid.NewGuid() + " true") { UseShellExecute = false });
+			Process generator = Process.Start(new ProcessStartInfo("mono", "\"" + Support.BinPath("ThumbGenerator.exe") + "\" 800 100 " + Guid.NewGuid() + " true") { UseShellExecute = false });
 			string inboxStart = generator.Id + "-";
 			string channel = Path.Combine(Path.GetTempPath(), "DataClass1");
 			Assert.True(Support.Pump(() => Directory.Exists(channel) && Directory.GetDirectories(channel, inboxStart + "*").Length > 0));
