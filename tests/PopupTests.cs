@@ -265,6 +265,9 @@ namespace Tests
 				Call(b, "Delete_Click", Get<object>(b, "bmDelete"), EventArgs.Empty);
 				Assert.Single(List.ListItems);
 				Assert.Null(Player.SourceFile);
+				// The scroll range follows the shorter list.
+				int inner = Get<Panel>(List, "pnlInner").Height, outer = Get<Panel>(List, "pnlOuter").Height;
+				Assert.Equal(Math.Min(inner, outer), Get<AxScrollbarPlusCtl.AxScrollbarPlus>(List, "axScrollbarPlus1").LargeChange);
 				// The delete rewrote the saved playlist.
 				Call(form, "loadFromPlayListFile", saved);
 				Assert.Single(List.ListItems);

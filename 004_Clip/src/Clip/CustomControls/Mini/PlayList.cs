@@ -1429,6 +1429,7 @@ namespace Clip.CustomControls.Mini
             // from this.
             pnlInner.Size = new Size(
                 PLE.Width + C_infoPanelSpacer, PLE.Height * ListItems.Count);
+            PLE.Dispose();
 
             // Loop through clips
             for (int index = 0; index <= ListItems.Count - 1; index++)
@@ -1640,12 +1641,17 @@ namespace Clip.CustomControls.Mini
             OnDeletePlayListItem(filePath + fileName);
 
             positionPlayListElements();
+            updateScrollBar();
+            updateAllPlayListElements();
             updateDisplay();
-            // Unlike PLE_MoveElement, this rewrite and the update event are not limited to
+            // As in PLE_MoveElement, this rewrite and the update event are limited to
             // Playlist state.
-            this.playListMaster.savePlayListName(this.playlistPathFile + this.playlistName,
-                    this.GetPlayListXML(false), true);
-            this.OnPlayListUpdate.Invoke(this.playlistPathFile + this.playlistName);
+            if (this.playlistState == PlaylistStateType.Playlist)
+            {
+                this.playListMaster.savePlayListName(this.playlistPathFile + this.playlistName,
+                        this.GetPlayListXML(false), true);
+                this.OnPlayListUpdate.Invoke(this.playlistPathFile + this.playlistName);
+            }
         }
 
         /// <summary>
@@ -1749,6 +1755,7 @@ namespace Clip.CustomControls.Mini
                     // An existing playlist is rewritten in place at playlistPathFile +
                     // playlistName, after which the list counts as clean.
                     dirtyPlaylist = false;
+                    this.frmCheckPlaylistName.Dispose();
                 }
 
                 // Refreshes Save's visibility for the new state; the return skips the other button
@@ -1880,9 +1887,12 @@ namespace Clip.CustomControls.Mini
 
 
             Color backColor = Color.Black;
-            Brush b = new LinearGradientBrush(this.ClientRectangle
-                                              , backColor, backColor, 10.0f);
-            Canvas.DrawRoundRectangle(new Pen(b, 1), 2, 2, pnlInfo.Width - 6, pnlInfo.Height - 6, 3);
+            using (Brush b = new LinearGradientBrush(this.ClientRectangle
+                                              , backColor, backColor, 10.0f))
+            using (Pen p = new Pen(b, 1))
+            {
+                Canvas.DrawRoundRectangle(p, 2, 2, pnlInfo.Width - 6, pnlInfo.Height - 6, 3);
+            }
         }
 
         /// <summary>
