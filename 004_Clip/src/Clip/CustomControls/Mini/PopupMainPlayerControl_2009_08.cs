@@ -1573,7 +1573,7 @@ namespace Clip.CustomControls.Mini
 
             bmTakeSnapShot.TabIndex = 0;
             bmTakeSnapShot.Size = new Size(20, 20);
-            bmTakeSnapShot.LoadButtonImage(pbStop0.Image);
+            bmTakeSnapShot.LoadButtonImage(pbNewThumb0.Image);
             bmTakeSnapShot.ImageRollover[0] = pbNewThumb0.Image;
             bmTakeSnapShot.ImageRollover[1] = pbNewThumb1.Image;
             bmTakeSnapShot.ImageRollover[2] = pbNewThumb2.Image;
@@ -1603,7 +1603,7 @@ namespace Clip.CustomControls.Mini
             bmControlCycleList.TabIndex = 0;
             bmControlCycleList.Text = "c";
             bmControlCycleList.Size = new Size(20, 20);
-            bmControlCycleList.LoadButtonImage(pbCycle0.Image);
+            bmControlCycleList.LoadButtonImage(pbCycleList0.Image);
             bmControlCycleList.ImageRollover[0] = pbCycleList0.Image;
             bmControlCycleList.ImageRollover[1] = pbCycleList1.Image;
             bmControlCycleList.ImageRollover[2] = pbCycleList2.Image;
@@ -1721,6 +1721,7 @@ namespace Clip.CustomControls.Mini
             {
                 img = toolKit.GetSizedImageWideThumb(ref img, new Size(maxWidth, maxHeight));
                 pbNewThumb.Image = img;
+                pbNewThumb.Size = img.Size;
 
                 // Example: a 30 by 20 result gives hOffSet (42 - 30) / 2 = 6 and vOffSet (28 - 20)
                 // / 2 = 4. Convert.ToInt32 rounds halves to even, so a 29 pixel width gives 6.5,
