@@ -125,7 +125,7 @@ namespace Clip.CustomControls.Mini
             int nButtonInterval = 2;
             int startX = 3;
             int startY = 0;
-            int maxWidth = 0;
+            int maxWidth = startX;
             // Height comes from the first play image box, which AutoSize fits to its image, so the
             // strip is as tall as that image.
             int nHeight = pbPlay0.Height;
@@ -150,7 +150,7 @@ namespace Clip.CustomControls.Mini
             maxWidth += this.bmHeaderPlayPause.Width + nButtonInterval;
 
             this.bmHeaderCycle.TabIndex = 0;
-            this.bmHeaderCycle.LoadButtonImage( pbPlay0.Image );
+            this.bmHeaderCycle.LoadButtonImage( pbCycle0.Image );
             this.bmHeaderCycle.ImageRollover[0] = pbCycle0.Image;
             this.bmHeaderCycle.ImageRollover[1] = pbCycle1.Image;
             this.bmHeaderCycle.ImageRollover[2] = pbCycle2.Image;
@@ -165,7 +165,7 @@ namespace Clip.CustomControls.Mini
             maxWidth += this.bmHeaderCycle.Width + nButtonInterval;
 
             this.bmHeaderCyclePlayList.TabIndex = 0;
-            this.bmHeaderCyclePlayList.LoadButtonImage( pbPlay0.Image );
+            this.bmHeaderCyclePlayList.LoadButtonImage( pbCyclePlayList0.Image );
             this.bmHeaderCyclePlayList.ImageRollover[0] = pbCyclePlayList0.Image;
             this.bmHeaderCyclePlayList.ImageRollover[1] = pbCyclePlayList1.Image;
             this.bmHeaderCyclePlayList.ImageRollover[2] = pbCyclePlayList2.Image;
@@ -697,6 +697,10 @@ namespace Clip.CustomControls.Mini
         {
             // Every button's Click is wired to this handler, which compares the sender with each
             // button to choose the action value.
+            if (_NewActionEventHandeler == null)
+            {
+                return;
+            }
             if (sender.Equals(bmHeaderPlayPause))
             {
                 _NewActionEventHandeler.Invoke(ClipsPopup.PopVideoForm.ActionType.PlayPause);
