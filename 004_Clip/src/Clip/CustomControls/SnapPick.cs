@@ -435,6 +435,7 @@ namespace Clip.CustomControls
 				arrListSnapShots.Remove(spkath);
 				spkath.Dispose();
 			}
+			sizeAndPositionInnerPanelElements();
 			lblPictureCount.Text = "";
 			// Raised on every clear, even when the list was already empty.
 			OnSnapShotVisibleChange(false);
@@ -667,12 +668,20 @@ namespace Clip.CustomControls
 				{
 					this.pnlInner.Left = this.pnlInner.Left - 2;
 				}
+				else
+				{
+					this.timerScroller.Enabled = false;
+				}
 			}
 			else if (this.ScrollDirection == SnapPick.ScrollDirectionType.right)
 			{
 				if (this.pnlInner.Left < 0)
 				{
 					this.pnlInner.Left = this.pnlInner.Left + 2;
+				}
+				else
+				{
+					this.timerScroller.Enabled = false;
 				}
 			}
 
