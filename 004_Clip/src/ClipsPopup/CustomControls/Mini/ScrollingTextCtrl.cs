@@ -132,6 +132,15 @@ namespace ClipsPopup.CustomControls.Mini {
         public void ScrollStop(){   this.Timer.Enabled = false;}
         public void ScrollStart() { this.Timer.Enabled = true;}
 
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                this.Timer.Dispose();
+                this.timerDelayOne.Dispose();
+                this.timerDelayTwo.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Stopping the tick timer and starting timerDelayOne keeps the new text at its start for
         /// three seconds; Invalidate gives the paint that measures it.
@@ -182,18 +191,17 @@ namespace ClipsPopup.CustomControls.Mini {
                     scrollTextLengthB = Convert.ToInt32(pe.Graphics.MeasureString(scrollTextB, this.m_MyFont).Width);
                     
                     scrollTextLengthRecal = false;
-                    System.Windows.Forms.MessageBox.Show("Hi1");
                 }
                 
                 pe.Graphics.DrawString(scrollTextA, m_MyFont, brush1, pointerA, 0);
                 pe.Graphics.DrawString(scrollTextB, m_MyFont, brush1, pointerB, 0);
 
-                // A copy fully past the left edge is placed one control width after the other.
+                // A copy fully past the left edge is placed 8 pixels after the other's end.
                 // Example: both 100 px, Width 200: A 0, B 108; after 100 ticks A is -100, B 8, so
-                // A jumps to 208.
+                // A jumps to 116.
                 if (pointerA <= -scrollTextLengthA)
                 {                   
-                    pointerA = pointerB + this.Width;
+                    pointerA = pointerB + scrollTextLengthB + 8;
                 }
                 else
                 {
@@ -202,7 +210,7 @@ namespace ClipsPopup.CustomControls.Mini {
 
                 if (pointerB <= -scrollTextLengthB)
                 {
-                    pointerB = pointerA + this.Width;
+                    pointerB = pointerA + scrollTextLengthA + 8;
                 }
                 else
                 {
@@ -220,10 +228,10 @@ namespace ClipsPopup.CustomControls.Mini {
 
                 pe.Graphics.DrawString(scrollTextA, m_MyFont, brush1, pointerA, 0);
 
-                // The counter grows on every paint, not once per pass, so after the first full
-                // pass the paint at position 0 turns the tick timer off without rescheduling; a
+                // The counter grows once per completed pass, so after ScrollCount passes the
+                // paint at position 0 turns the tick timer off without rescheduling; a
                 // negative ScrollCount never beats the zero counter, with the same result.
-                if (scrollCount >= 0)
+                if (scrollCount >= 0 && pointerA <= -scrollTextLengthA+this.Width)
                 {
                     scrollCounter++;
                 }
