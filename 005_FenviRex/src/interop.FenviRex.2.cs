@@ -119,7 +119,7 @@ namespace FenviRex
                 // The count is taken once, before any removal, and covers helpers of all events.
                 // The loop stops at the first match, so the old bound is never used after RemoveAt
                 // shifts the list.
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -200,7 +200,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -264,7 +264,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -326,7 +326,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -386,7 +386,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -445,7 +445,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -507,7 +507,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -567,7 +567,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -626,7 +626,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -686,7 +686,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -745,7 +745,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -804,7 +804,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -863,7 +863,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -925,7 +925,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -984,7 +984,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1043,7 +1043,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1102,7 +1102,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1153,15 +1153,15 @@ namespace FenviRex
             }
         }
         /// <summary>
-        /// Unsubscribes a KeyDown handler. The helper list must exist when this is called, which
-        /// holds while at least one subscription of any event is open.
+        /// Unsubscribes a KeyDown handler. The helper list is null while no subscription of any
+        /// event is open, and the call then does nothing.
         /// </summary>
         public void remove_KeyDown(global::FenviRex.__FolderView_KeyDownEventHandler eventHandler)
         {
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1220,7 +1220,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1279,7 +1279,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1340,7 +1340,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1399,7 +1399,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1458,7 +1458,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1517,7 +1517,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
@@ -1576,7 +1576,7 @@ namespace FenviRex
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < eventSinkCount; i++)
                 {
                     global::FenviRex.__FolderView_SinkHelper eventSinkHelper =
