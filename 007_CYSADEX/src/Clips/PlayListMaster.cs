@@ -151,14 +151,14 @@ namespace CYSADEX.Clips
             try
             {
                 // The XML is parsed before the delete, so invalid XML throws first and leaves an
-                // existing file in place; any exception is swallowed.
+                // existing file in place; any exception's message is returned.
                 xmlFile.LoadXml(fileXML);
                 if (File.Exists(filePathName))
                     File.Delete(filePathName);
 
                 xmlFile.Save(filePathName);
             }
-            catch { }
+            catch (Exception ex) { return ex.Message; }
 
             return string.Empty;
         }
@@ -236,13 +236,14 @@ namespace CYSADEX.Clips
             newName = genPlaylistName();
 
             //Check to see if that file already exists
-            if (filePath != string.Empty && File.Exists(filePath + newName))
+            string baseName = newName;
+            Random rand = new Random();
+            while (filePath != string.Empty && File.Exists(filePath + newName))
             {
-                Random rand = new Random();
                 // Next excludes its upper bound, so the suffix is 1 to 98. It goes before the
                 // extension, turning "... 10.15.30 PM.clpl" into "... 10.15.30 PM42.clpl".
                 int n = rand.Next(1, 99);
-                newName = newName.Replace(".clpl", n.ToString() + ".clpl").ToString();
+                newName = baseName.Replace(".clpl", n.ToString() + ".clpl").ToString();
                 numberAttempt++;
             }
 
