@@ -92,7 +92,7 @@ namespace CYSADEX.Clips
             if (((img.Width == 2) && (img.Height == 2)) || ((img.Width == 1 && (img.Height == 1))))
             {
                 // Assembly to embed resources.  Note the path as shown.
-                retBmp = new Bitmap(maxWidth,maxHeight);
+                retBmp = (maxWidth == 0 || maxHeight == 0) ? new Bitmap(img.Width, img.Height) : new Bitmap(maxWidth,maxHeight);
 
                 Assembly _assembly = Assembly.GetExecutingAssembly();
                 Stream imageStream = null;
@@ -125,9 +125,13 @@ namespace CYSADEX.Clips
 
                     g.DrawImage(imageContent, x, y, imageContent.Width, imageContent.Height);
 
-                    g.Dispose();
+                    imageContent.Dispose();
+                    imageStream.Dispose();
 
                 }
+
+                g.Dispose();
+                f.Dispose();
 
             }
             else
@@ -199,10 +203,12 @@ namespace CYSADEX.Clips
             fileInfoItem.FileName = fileName;
             try
             {
-                FileStream fileStream = new FileStream(imgFilePathName, FileMode.Open);
-                Image imageThumb = Image.FromStream(fileStream);
-                fileStream.Close();
-                fileInfoItem.ThumbImage = imageThumb;
+                using (FileStream fileStream = new FileStream(imgFilePathName, FileMode.Open))
+                using (Image streamImage = Image.FromStream(fileStream))
+                {
+                    Image imageThumb = new Bitmap(streamImage);
+                    fileInfoItem.ThumbImage = imageThumb;
+                }
             }
             catch
             {
