@@ -25,7 +25,7 @@ namespace CYSADEX.Components.InterProcess.Win32
 			get
 			{
 				CopyDataChannel channel=null;
-				int i=0;
+				int i=-1;
 				foreach (CopyDataChannel chan in Dictionary.Values) 
 				{
 					i+=1;
