@@ -548,7 +548,7 @@ namespace CYSADEX.CustomControls
         /// <summary>
         /// Inverse of the layout formula: (thumb.Left - left.Right) / (right.Left - left.Right -
         /// thumb.Width) * Maximum. With left.Right 30, right.Left 230, thumb width 20 and
-        /// thumb.Left 120 it gives 90 / 180 * 100 = 50. The result is clamped to 0..Maximum before
+        /// thumb.Left 120 it gives 90 / 180 * 100 = 50. The result is clamped to Minimum..Maximum before
         /// it is stored, and the value is mirrored into the hidden textBox1.
         /// </summary>
         private void movePositionOnTrackbar()
@@ -556,9 +556,9 @@ namespace CYSADEX.CustomControls
             int newTrackbarSlot = Convert.ToInt32( ((float)(this.bmbtnCenter.Left - this.bmbLeft.Right) / ((float)(this.bmbRight.Left - this.bmbLeft.Right)-(float)this.bmbtnCenter.Width)) * ((float) trackBar.Maximum)  );
 
 
-            if (newTrackbarSlot < 0)
+            if (newTrackbarSlot < trackBar.Minimum)
             {
-                trackBar.Value = 0;
+                trackBar.Value = trackBar.Minimum;
             }
             else if (newTrackbarSlot > trackBar.Maximum)
             {
