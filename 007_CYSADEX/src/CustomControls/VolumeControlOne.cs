@@ -316,10 +316,10 @@ namespace CYSADEX.CustomControls
 
         void TrackBarPositionElements()
         {
-            // Scales the free travel (background width minus knob picture width) by the value
-            // divided by 100. The knob sits 2 pixels right of that point and the highlight ends
-            // under it.
-            int x = Convert.ToInt32(((this.pbBackImage.Width - this.pbCenter0.Width)*(((float)TrackBar_Value)/100)));
+            // Scales the free travel (background width minus knob picture width and the 2-pixel
+            // margins) by the value divided by the maximum. The knob sits 2 pixels right of that
+            // point and the highlight ends under it.
+            int x = Convert.ToInt32(((this.pbBackImage.Width - this.pbCenter0.Width - 4)*(((float)TrackBar_Value)/trackBar.Maximum)));
 			bmbCenter.Location = new Point(x + 2, 5);
             this.pbBackImageHiLite.Width = x + 2;
 
@@ -351,23 +351,22 @@ namespace CYSADEX.CustomControls
             int position;
             int value;
 
-            // The knob's left edge can travel only the background width minus the knob width. That
-            // distance maps to the full value range.
-            availableMovement = this.pbBackImage.Width - this.bmbCenter.Width;
+            // The knob's left edge can travel only the background width minus the knob width and
+            // the 2-pixel margins. That distance maps to the full value range.
+            availableMovement = this.pbBackImage.Width - this.bmbCenter.Width - 4;
 
 
-            // Example: with 62 pixels of travel, a knob Left of 31 and the designer Maximum of
+            // Example: with 62 pixels of travel, a knob Left of 33 and the designer Maximum of
             // 10000, position is 0.5 × 10000 = 5000.
-            position = Convert.ToInt32(((float)this.bmbCenter.Left / (float)availableMovement) * (float)trackBar.Maximum);
+            position = Convert.ToInt32(((float)(this.bmbCenter.Left - 2) / (float)availableMovement) * (float)trackBar.Maximum);
 
-            // One extra step in this code allows you to scroll all the way to the right of the control.
             // The calculation is made to accomondate all intervals between steps i.e. maximum/minimum
 
-            if (position <= 3)
+            if (position <= trackBar.Minimum)
             {
-                trackBar.Value = 0;
+                trackBar.Value = trackBar.Minimum;
             }
-            else if (position > trackBar.Maximum || position == 97)
+            else if (position >= trackBar.Maximum)
             {
                 trackBar.Value = trackBar.Maximum;
             }
@@ -400,14 +399,14 @@ namespace CYSADEX.CustomControls
                 // Subtracting the grab offset keeps the point that was pressed under the cursor.
                 newPosition = mouse_position.X - pbMouseDown_X;
 
-                // Clamps the knob to a 2-pixel margin on each side of the control.
+                // Clamps the knob to a 2-pixel margin on each side of the background track.
                 if (newPosition <= 2)
                 {
                     bmbCenter.Location = new Point(2, bmbCenter.Top);
                 }
-                else if ((newPosition + bmbCenter.Width + 2) >= this.Width)
+                else if ((newPosition + bmbCenter.Width + 2) >= this.pbBackImage.Width)
                 {
-                    bmbCenter.Location = new Point(this.Width - bmbCenter.Width - 2, bmbCenter.Top);
+                    bmbCenter.Location = new Point(this.pbBackImage.Width - bmbCenter.Width - 2, bmbCenter.Top);
                 }
                 else
                 {
