@@ -104,7 +104,7 @@ namespace CYSADEX
 	public class MemoryManagement
 	{
 		[DllImport("kernel32.dll", ExactSpelling = true, SetLastError = true)]
-		private static extern int SetProcessWorkingSetSize( IntPtr process,int minimumWorkingSetSize,int maximumWorkingSetSize );
+		private static extern int SetProcessWorkingSetSize( IntPtr process,IntPtr minimumWorkingSetSize,IntPtr maximumWorkingSetSize );
 		/// <summary>
 		/// Collects first and waits for finalizers, so objects that finalizers release are gone
 		/// before trimming. Passing -1 for both sizes asks Windows to remove as many pages as
@@ -117,7 +117,7 @@ namespace CYSADEX
 			GC.WaitForPendingFinalizers();
 			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
-				SetProcessWorkingSetSize( System.Diagnostics.Process.GetCurrentProcess().Handle,-1, -1 );
+				SetProcessWorkingSetSize( System.Diagnostics.Process.GetCurrentProcess().Handle,new IntPtr(-1), new IntPtr(-1) );
 			}
 		}
 	}
