@@ -328,7 +328,7 @@ namespace CYSADEX
 				// Grid: as many whole cells as fit across the outer panel, and enough rows to hold
 				// the rest. With a 592 wide panel and 160 wide cells, Cols is 3; 7 thumbs give 7 /
 				// 3 = 2, plus 1 for the remainder, so 3 rows.
-				Cols = OuterPanel.Width/RefControl.Width;
+				Cols = Math.Max(1, OuterPanel.Width/RefControl.Width);
 				Rows = arrList.Count/Cols;
 				if( arrList.Count % Cols > 0)
 				{
@@ -375,6 +375,7 @@ namespace CYSADEX
 				// The bar range is the inner panel's full extent in pixels, so a bar value is used
 				// directly as a pixel offset in axChoreograph.
 				hScrollBar1.Maximum = InnerPanel.Width;
+				hScrollBar1.LargeChange = OuterPanel.Width;
 				hScrollBar1.Value = 0;
 
 
@@ -385,6 +386,7 @@ namespace CYSADEX
 			{
 				vScrollBar1.Minimum = 0;
 				vScrollBar1.Maximum = InnerPanel.Height;
+				vScrollBar1.LargeChange = OuterPanel.Height;
 				vScrollBar1.Value = 0;				
 			}
 		}
