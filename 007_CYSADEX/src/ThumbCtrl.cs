@@ -221,6 +221,10 @@ namespace CYSADEX
 				}
 			}
 			base.Dispose( disposing );
+			if( disposing )
+			{
+				imageBlack.Dispose();
+			}
 		}
 		
 	}
