@@ -81,8 +81,8 @@ namespace CYSADEX {
                 }
             } else {
                 if (this.aspectRatio < 1.0f) {
-                    this.Width = pictureBoxSize;
-                    this.Height = (int)(pictureBoxSize *this.aspectRatio);
+                    this.Height = pictureBoxSize;
+                    this.Width = (int)(pictureBoxSize *this.aspectRatio);
                 } else {
                     this.Width = this.Height = pictureBoxSize;
                 }
@@ -187,6 +187,8 @@ namespace CYSADEX {
                     0, 0, image.Width, image.Height, GraphicsUnit.Pixel,
                     imageAttributes);
             } catch {
+            } finally {
+                imageAttributes.Dispose();
             }
 
         }
