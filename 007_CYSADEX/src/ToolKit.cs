@@ -64,25 +64,28 @@ namespace CYSADEX {
             } else {
                 correctImagesize = new Size(thumbMaxSize, thumbMaxSize);
             }
+            System.Drawing.Image dummyImageToReturn = null;
             try {
                 if (correctImagesize != new Size(2, 2)) {
                     // Keeps the source pixel format. Graphics.FromImage throws for indexed
                     // formats, and the catch then returns the original image instead of a
                     // thumbnail.
-                    System.Drawing.Image dummyImageToReturn = new Bitmap(correctImagesize.Width,
+                    dummyImageToReturn = new Bitmap(correctImagesize.Width,
                         correctImagesize.Height, oImageToThumbSize.PixelFormat);
-                    Graphics theGraphics = Graphics.FromImage(dummyImageToReturn);
-                    theGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                    theGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                    theGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                    Rectangle DrawImageRect = new Rectangle(0, 0,
-                        correctImagesize.Width, correctImagesize.Height);
-                    theGraphics.DrawImage(oImageToThumbSize, DrawImageRect);
+                    using (Graphics theGraphics = Graphics.FromImage(dummyImageToReturn)) {
+                        theGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                        theGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                        theGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                        Rectangle DrawImageRect = new Rectangle(0, 0,
+                            correctImagesize.Width, correctImagesize.Height);
+                        theGraphics.DrawImage(oImageToThumbSize, DrawImageRect);
+                    }
                     return dummyImageToReturn;
                 } else {
                     return oImageToThumbSize;
                 }
             } catch {
+                if (dummyImageToReturn != null) { dummyImageToReturn.Dispose(); }
                 return oImageToThumbSize;
             }
         }
@@ -151,7 +154,7 @@ namespace CYSADEX {
             // The data goes inside CDATA, so characters such as & and < need no escaping:
             // ("Title", "A&B") gives <Title><![CDATA[A&B]]></Title>. The node name is inserted
             // unchanged.
-            return "<" + NodeName + "><![CDATA[" + NodeData + "]]></" + NodeName + ">";
+            return "<" + NodeName + "><![CDATA[" + NodeData.Replace("]]>", "]]]]><![CDATA[>") + "]]></" + NodeName + ">";
         }
         #endregion
         #region File manipulation
