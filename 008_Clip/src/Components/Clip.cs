@@ -273,6 +273,7 @@ namespace Clip.Components
 				{
 					// The file is kept read-only, so it is deleted first; saving over a read-only
 					// file would fail.
+					File.SetAttributes( PathFileCacheXML, System.IO.FileAttributes.Normal);
 					File.Delete( PathFileCacheXML );
 				}
 
