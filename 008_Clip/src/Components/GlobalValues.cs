@@ -175,7 +175,7 @@ namespace Clip.Components
 		/// and three row sizes, the current folder and the SAVEXML fields into existing nodes of
 		/// ConfigXMLDoc, then asks ClipMaster to write the file. Every node must already exist, as
 		/// in the document GetDefaultXML builds: a missing one makes the next InnerText assignment
-		/// throw, the empty catch swallows it, and no later step, including the file save, runs.
+		/// throw, no later step, including the file save, runs, and the exception reaches the caller.
 		/// </summary>
 		public void SaveCurrentDisplayModeSettings()
 		{
@@ -244,7 +244,7 @@ namespace Clip.Components
 
 				this.ClipMaster.SaveConfigXMLFile();
 			}
-			catch{}
+			catch{ throw; }
 		}
 
 		/// <summary>
