@@ -306,6 +306,9 @@ namespace Clip.Components
 				}
 				catch
 				{
+					ClipMaster.GlobalValues.ListPopupGUID.Remove(newGUID);
+					ClipMaster.GlobalValues.ListPopupData.RemoveAt(ClipMaster.GlobalValues.ListPopupData.Count - 1);
+					newGUID = String.Empty;
 				}
 			}
 
@@ -370,6 +373,9 @@ namespace Clip.Components
 				}
 				catch
 				{
+					ClipMaster.GlobalValues.ListPopupGUID.Remove(newGUID);
+					ClipMaster.GlobalValues.ListPopupData.RemoveAt(ClipMaster.GlobalValues.ListPopupData.Count - 1);
+					newGUID = String.Empty;
 				}
 			}
 
@@ -433,6 +439,9 @@ namespace Clip.Components
 				}
 				catch
 				{
+					ClipMaster.GlobalValues.ListPopupGUID.Remove(newGUID);
+					ClipMaster.GlobalValues.ListPopupData.RemoveAt(ClipMaster.GlobalValues.ListPopupData.Count - 1);
+					newGUID = String.Empty;
 				}
 			}
 
@@ -628,6 +637,8 @@ namespace Clip.Components
 			{
 				// The popup ID is left empty and the session ID comes from ClipMaster.
 				DataClassVP dcvp = new DataClassVP(commandLine, ClipMaster.GUID_Session, "");
+				dcvp.FilePath = filePath;
+				dcvp.FileName = fileName;
 				this.copyData.Channels[channelName].Send(dcvp);
 			}
 			catch
