@@ -185,6 +185,10 @@ namespace Tests
 			Assert.Equal("3 video clips.", bar.DisplayTextFolderInfo1);
 			Assert.Equal(Path.GetFileName(Dir), bar.DisplayTextFolderName);
 			Assert.Equal(Dir + "\\", bar.DisplayTextFolderLocation);
+			// A folder with no files counts none, not the files of the folder before.
+			Open(Directory.CreateDirectory(Path.Combine(Dir, "empty")).FullName);
+			Assert.Equal("0 video clips.", bar.DisplayTextFolderInfo1);
+			Assert.Equal("0 other file(s), 0 folder(s)", bar.DisplayTextFolderInfo2);
 		}
 
 		[Fact]

@@ -438,6 +438,7 @@ namespace Clip.CustomControls
 			
 			
 			folderCount = 0;
+			filesCount = 0;
 			int count = 0;
 			
 
@@ -669,8 +670,8 @@ namespace Clip.CustomControls
 
 
 		/// <summary>
-		/// Items are disposed by casting them to the type the current View builds, so they must
-		/// have been built under that same view. The in-place player is disposed too, and the next
+		/// Items are disposed as plain controls, so they may have been built under either view.
+		/// The in-place player is disposed too, and the next
 		/// play request creates a new one.
 		/// </summary>
 		public void ClearAll()
@@ -688,7 +689,7 @@ namespace Clip.CustomControls
 				
 				for(int i = listDisplayObjs.Count - 1; i >= 0; i--)
 				{
-					ListVideoThumbItemCtrl vT = (ListVideoThumbItemCtrl) listDisplayObjs[i];
+					System.Windows.Forms.Control vT = (System.Windows.Forms.Control) listDisplayObjs[i];
 					
 					
 					this.Controls.Remove(vT);
@@ -704,7 +705,7 @@ namespace Clip.CustomControls
 
 				for(int i = listDisplayObjs.Count - 1; i >= 0; i--)
 				{
-					ListFileItemCtrl oldLI = (ListFileItemCtrl) listDisplayObjs[i];
+					System.Windows.Forms.Control oldLI = (System.Windows.Forms.Control) listDisplayObjs[i];
 					Controls.Remove(oldLI);
 					listDisplayObjs.Remove(oldLI);
 					oldLI.Dispose();
