@@ -111,6 +111,10 @@ namespace Clip.CustomControls.Mini
                 {
                     components.Dispose();
                 }
+                if (cpuCounter != null)
+                {
+                    cpuCounter.Dispose();
+                }
 			}
 			base.Dispose( disposing );
 		}
