@@ -312,7 +312,7 @@ namespace Clip.CustomControls.Mini
         /// <summary>
         /// Setting this raises no DoSort; only user clicks do that.
         /// </summary>
-        public SortActiveType SortActive { get { return sortActive; } set { sortActive = value; Invalidate(); } }
+        public SortActiveType SortActive { get { return sortActive; } set { sortActive = value; Invalidate(); invalidateButtons(); } }
 		
         /// <summary>
         /// While true, bmbSort_Paint returns before drawing any arrow.
