@@ -1337,7 +1337,7 @@ namespace Clip.CustomControls
 
 		/// <summary>
 		/// action must be exactly "copy" or "move"; any other value does nothing. A failure on one
-		/// file is swallowed and the loop goes on to the next file. A copy overwrites an existing
+		/// file is reported and the loop goes on to the next file. A copy overwrites an existing
 		/// target.
 		/// </summary>
 		private void MoveOrCopyFile(string[] selectedFiles, string newLocation, string action)
@@ -1357,12 +1357,12 @@ namespace Clip.CustomControls
 					if(action == "copy")
 					{
 						try{File.Copy(s, newLocation + newName, true);}
-						catch{}
+						catch{ MessageBox.Show("Unable to copy " + s); }
 					}
 					else if(action == "move")
 					{
 						try{File.Move(s, newLocation + newName);}
-						catch{}
+						catch{ MessageBox.Show("Unable to move " + s); }
 					}
 				}
 			}
@@ -1427,8 +1427,11 @@ namespace Clip.CustomControls
 		{
 			if (memGraphics.CanDoubleBuffer())
 			{
-				memGraphics.g.FillRectangle(new SolidBrush(Color.FromArgb(232, 233, 235)),
-					e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width, e.ClipRectangle.Height);
+				using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(232, 233, 235)))
+				{
+					memGraphics.g.FillRectangle(backBrush,
+						e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width, e.ClipRectangle.Height);
+				}
 					
 
 				paintBasicEdge(memGraphics.g);
