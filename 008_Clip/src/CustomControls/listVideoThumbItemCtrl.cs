@@ -298,6 +298,10 @@ namespace Clip.CustomControls
         {
             if (disposing)
             {
+                if (thumbObject != null)
+                {
+                    thumbObject.OnReceivedImageFromThumbGen -= new OnReceivedImageFromThumbGenEvent(ThumbImageHasArrived);
+                }
                 if (components != null)
                 {
                     components.Dispose();
@@ -311,6 +315,10 @@ namespace Clip.CustomControls
         {
             if (disposing)
             {
+                if (thumbObject != null)
+                {
+                    thumbObject.OnReceivedImageFromThumbGen -= new OnReceivedImageFromThumbGenEvent(ThumbImageHasArrived);
+                }
                 if (components != null)
                 {
                     components.Dispose();
@@ -610,9 +618,8 @@ namespace Clip.CustomControls
         }
 
         /// <summary>
-        /// The duration is rounded to whole seconds through Int16. A duration above 32767 seconds
-        /// throws before any tooltip is set, and the empty catch then leaves every tooltip as it
-        /// was.
+        /// The duration is rounded to whole seconds through Int32. If anything throws before the
+        /// tooltips are set, the empty catch leaves the remaining tooltips as they were.
         /// </summary>
         public void UpdateToolTips()
         {
@@ -621,7 +628,7 @@ namespace Clip.CustomControls
             {
                 string tooltipString = this.pictureBox.FileName + "\nDuration: " +
                                    ToolKit.HourMinuteSecond(
-                                   (int)Convert.ToInt16(this.FileVideoDuration)) +
+                                   Convert.ToInt32(this.FileVideoDuration)) +
                                    "\nFile Size: " + ToolKit.FileSizeEasyRead(this.fileSize) +
                                    "\n-Drag to popup view :)";
                 toolTip1.SetToolTip(this.pictureBox, tooltipString);
@@ -776,6 +783,7 @@ namespace Clip.CustomControls
                 Font f = new Font("Arial", 8.75f, FontStyle.Regular, GraphicsUnit.Point);
                 g.DrawString(xMark, f, Brushes.Red, 5, 10);
 
+                f.Dispose();
                 g.Dispose();
             }
             else if (maxWidth == 0 || maxHeight == 0)
@@ -928,7 +936,10 @@ namespace Clip.CustomControls
             }
 
             Brush br1 = new HatchBrush(HatchStyle.SmallGrid, selectedColor2, Color.WhiteSmoke);
-            EG.DrawRoundRectangle(new Pen(br1, 1.0f), 3, 3, this.Width - 6, this.Height - 6, 3);
+            Pen pen1 = new Pen(br1, 1.0f);
+            EG.DrawRoundRectangle(pen1, 3, 3, this.Width - 6, this.Height - 6, 3);
+            pen1.Dispose();
+            br1.Dispose();
 
 
 
@@ -944,11 +955,15 @@ namespace Clip.CustomControls
                 }
 
                 br1 = new LinearGradientBrush(this.ClientRectangle, selectedColor2, selectedColor2, 10);
-                EG.DrawRoundRectangle(new Pen(br1, 1.0f), this.pictureBox.Left - 3, this.pictureBox.Top - 3,
+                pen1 = new Pen(br1, 1.0f);
+                EG.DrawRoundRectangle(pen1, this.pictureBox.Left - 3, this.pictureBox.Top - 3,
                                                           this.pictureBox.Width + 6, this.pictureBox.Height + 6, 3);
+                pen1.Dispose();
+                br1.Dispose();
                 br1 = new LinearGradientBrush(this.ClientRectangle, selectedColor2, selectedColor2, 10);
                 EG.FillRoundRectangle(br1, this.pictureBox.Left - 3, this.pictureBox.Top - 3,
                                               this.pictureBox.Width + 6, this.pictureBox.Height + 6, 3);
+                br1.Dispose();
             }
         }
 
