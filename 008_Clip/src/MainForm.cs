@@ -1126,11 +1126,9 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 				this.objControl.DoControlBarAction(Clip.Components.ObjectControl.ControlBarActionType.ColBar0,
 					frmWidth - edgeThickness - folderTreeViewer.Width - cbVertical0.Width, 0);
 			}
-			// The tracked size goes back to the form's, so a later grip click applies the current
-			// size; zeroing the last sizes keeps the next drag from redrawing a line that is no
-			// longer on screen.
-			frmWidth = this.Width;
-			frmHeight = this.Height;
+			// Zeroing here keeps the next drag from redrawing a line that is no longer on screen.
+			frmWidth = 0;
+			frmHeight = 0;
 			frmLastWidth = 0;
 			frmLastHeight = 0;
 
@@ -1244,7 +1242,7 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 			this.mainBorder7.Invalidate();
 		}
 		/// <summary>
-		/// Draws the first rubber-band frame at the size tracked in frmWidth and frmHeight. For a
+		/// Draws the first rubber-band frame at the form's size, kept in frmWidth and frmHeight. For a
 		/// top-edge drag the frame is anchored at the bottom-right and given a negative size, so it
 		/// extends up and left; for example, Right 900, Bottom 700 and size 800x600 cover 100,100
 		/// to 900,700.
@@ -1267,6 +1265,8 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 				mult = 1;
 			}
 
+			frmWidth = this.Width;
+			frmHeight = this.Height;
 			frmRectangle.Location = new System.Drawing.Point(x, y);
 			frmRectangle.Size = new System.Drawing.Size(mult * frmWidth, mult * frmHeight);
 			System.Windows.Forms.ControlPaint.DrawReversibleFrame(frmRectangle, System.Drawing.Color.Empty, System.Windows.Forms.FrameStyle.Thick);
