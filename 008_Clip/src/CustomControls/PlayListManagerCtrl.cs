@@ -429,8 +429,11 @@ namespace Clip.CustomControls
 		{
 			if (memGraphics.CanDoubleBuffer())
 			{
-				memGraphics.g.FillRectangle(new SolidBrush(Color.FromArgb(232, 233, 235)),
-					e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width, e.ClipRectangle.Height);
+				using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(232, 233, 235)))
+				{
+					memGraphics.g.FillRectangle(backBrush,
+						e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width, e.ClipRectangle.Height);
+				}
 				paintBasicEdge(memGraphics.g);
 				memGraphics.Render(e.Graphics);
 			}

@@ -174,6 +174,10 @@ namespace Clip.CustomControls.Mini
 		{
 			if (disposing)
 			{
+				if (thumbObject != null)
+				{
+					thumbObject.OnReceivedImageFromThumbGen -= new OnReceivedImageFromThumbGenEvent(thumbObject_OnReceivedImageFromThumbGen);
+				}
 				if (components != null)
 				{
 					components.Dispose();
@@ -1486,6 +1490,8 @@ namespace Clip.CustomControls.Mini
 				penGray.Width = 1;
 				Clip.Components.ExtendedGraphics graphics = new Clip.Components.ExtendedGraphics(e.Graphics);
 				graphics.DrawRoundRectangle(penGray, 3, 3, base.Width - 12, base.Height - 8, 3);
+				penGray.Dispose();
+				grayBrush.Dispose();
 			}
 			else
 			{
@@ -1495,6 +1501,8 @@ namespace Clip.CustomControls.Mini
 				penGray.Width = 1;
 				Clip.Components.ExtendedGraphics graphics = new Clip.Components.ExtendedGraphics(e.Graphics);
 				graphics.DrawRoundRectangle(penGray, 3, 3, base.Width - 12, base.Height - 8, 3);
+				penGray.Dispose();
+				grayBrush.Dispose();
 			}
 		}
 

@@ -396,6 +396,10 @@ namespace Clip.CustomControls.Mini
             // bitmap buttons, are disposed by base.Dispose through the Controls collection.
             if (disposing)
             {
+                if (thumbObject != null)
+                {
+                    thumbObject.OnReceivedImageFromThumbGen -= ThumbImageHasArrived;
+                }
                 if (components != null)
                 {
                     components.Dispose();
@@ -1058,10 +1062,9 @@ namespace Clip.CustomControls.Mini
         /// </summary>
         public void SetToolTips()
         {
-            // Convert.ToInt16 rounds the seconds to the nearest whole number, with halves going to
-            // even, and throws OverflowException above 32767; for example, 90.6 becomes 91 before
-            // formatting.
-            string secs = toolKit.HourMinuteSecond(System.Convert.ToInt16(duration));
+            // Convert.ToInt32 rounds the seconds to the nearest whole number, with halves going to
+            // even; for example, 90.6 becomes 91 before formatting.
+            string secs = toolKit.HourMinuteSecond(System.Convert.ToInt32(duration));
             // Puts the clip name on the first line and the formatted length on the second.
             string s = String.Format("{0}\nDuration: {1}", fileName, secs);
             toolTip1.SetToolTip(pictureBox1, s);
