@@ -162,10 +162,9 @@ namespace CYSADEX {
         /// Gets file size in Kilobytes assuming 1 KB = 1000 bytes
         /// </summary>
         public string FileSizeEasyRead(Int64 fileSize) {
-            long Einhalb = fileSize;
             // Integer division truncates, so 1999 bytes gives 1 KB and 999 gives 0 KB.
-            Einhalb = fileSize / 1000;
-            return Einhalb.ToString() + " KB";
+            long kiloBytes = fileSize / 1000;
+            return kiloBytes.ToString() + " KB";
         }
         /// <summary>
         /// Extracts file name without path from path file name
