@@ -1,7 +1,7 @@
 /*
- * The main window (M1-M10, M12, M14-M17) in this process. Each test builds a MainForm,
- * shows it, and drives it through its own handlers; folders are picked as a click in the folder
- * tree does it. Thumbnails come from the real ThumbGenerator.exe that the window starts.
+ * The main window in this process. Each test builds a MainForm, shows it, and drives it through
+ * its own handlers; folders are picked as a click in the folder tree does it. Thumbnails come
+ * from the real ThumbGenerator.exe that the window starts.
  */
 using System;
 using System.Collections;
@@ -150,7 +150,7 @@ namespace Tests
 		#endregion
 
 		[Fact]
-		public void M1StartsOnABlankConfigAsATrialWithBuyNowShown()
+		public void StartsOnABlankConfigAsATrialWithBuyNowShown()
 		{
 			File.Delete(ConfigPath);
 			Start();
@@ -160,7 +160,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M1AnEndedTrialGives100AndCloses()
+		public void AnEndedTrialGives100AndCloses()
 		{
 			Support.WithEndedTrial(delegate
 			{
@@ -172,7 +172,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M2PickingAFolderShowsATilePerVideoWithItsThumbnailAndTheOtherFilesBelow()
+		public void PickingAFolderShowsATilePerVideoWithItsThumbnailAndTheOtherFilesBelow()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -192,7 +192,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M3ClickingAFolderInTheLowerListOpensIt()
+		public void ClickingAFolderInTheLowerListOpensIt()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -203,7 +203,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M4HistoryButtonsMoveThroughVisitedFolders()
+		public void HistoryButtonsMoveThroughVisitedFolders()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -217,7 +217,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M5SortOrderIsAppliedStoredInSortXmlAndRestored()
+		public void SortOrderIsAppliedStoredInSortXmlAndRestored()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -242,7 +242,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M6SectionsExpandAndCollapseAndTheTilesScroll()
+		public void SectionsExpandAndCollapseAndTheTilesScroll()
 		{
 			Start();
 			form.Size = new Size(541, 560);
@@ -263,7 +263,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M7CheckAllNoneDeleteMoveAndCopyOnATemporaryFolder()
+		public void CheckAllNoneDeleteMoveAndCopyOnATemporaryFolder()
 		{
 			string work = Path.Combine(Dir, "work");
 			Directory.CreateDirectory(work);
@@ -332,7 +332,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M8PopupsStartWithTheArgumentStringOfTheTileOrTheCheckedClips()
+		public void PopupsStartWithTheArgumentStringOfTheTileOrTheCheckedClips()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -360,7 +360,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M9PlayInPlacePausesResumesAndStopsOnAClickInTheVideo()
+		public void PlayInPlacePausesResumesAndStopsOnAClickInTheVideo()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -383,7 +383,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M10TheNameBoxShowsTheNameAndAClickSelectsItForTheList()
+		public void TheNameBoxShowsTheNameAndAClickSelectsItForTheList()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");
@@ -400,7 +400,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M12TheFileMenuOpensClosesOnAClickElsewhereAndExits()
+		public void TheFileMenuOpensClosesOnAClickElsewhereAndExits()
 		{
 			Start();
 			HeaderCtrl header = Get<HeaderCtrl>(form, "headerViewer");
@@ -420,7 +420,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M14ControlBarsResizeThePanesAndTheGripResizesTheWindow()
+		public void ControlBarsResizeThePanesAndTheGripResizesTheWindow()
 		{
 			Start();
 			Control tree = Get<Control>(form, "folderTreeViewer");
@@ -448,7 +448,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M15TheCpuMeterShowsTheProcessorLoad()
+		public void TheCpuMeterShowsTheProcessorLoad()
 		{
 			Start();
 			CPUInfo cpu = Get<CPUInfo>(form, "cpuInfo");
@@ -458,7 +458,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M16ShutdownWritesConfigXmlAndTheNextStartReadsIt()
+		public void ShutdownWritesConfigXmlAndTheNextStartReadsIt()
 		{
 			File.Delete(ConfigPath);
 			Start();
@@ -473,7 +473,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void M17ANewThumbnailFromAPopupUpdatesTheTile()
+		public void ANewThumbnailFromAPopupUpdatesTheTile()
 		{
 			Start();
 			Open(Dir, "alpha.avi", "beta.avi", "gamma.avi");

@@ -12,8 +12,8 @@ using static Tests.Support;
 namespace Tests
 {
 	/// <summary>
-	/// The popup player (P1-P10) in this process: each test builds a PopVideoForm, starts it with
-	/// the argument string the main window passes, and drives it through its own handlers.
+	/// The popup player in this process: each test builds a PopVideoForm, starts it with the
+	/// argument string the main window passes, and drives it through its own handlers.
 	/// </summary>
 	public class PopupTests : IDisposable
 	{
@@ -119,7 +119,7 @@ namespace Tests
 		#endregion
 
 		[Fact]
-		public void P1_FileFormSetsSizePlaceVolumeMuteCycleAndPlays()
+		public void FileFormSetsSizePlaceVolumeMuteCycleAndPlays()
 		{
 			Start(FileArgs(ClipA, "|520|410|30|40|True|50|1|True"));
 			Assert.True(Pump(() => Player.CtlState == 3));
@@ -134,7 +134,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P1_PlaylistFormLoadsTheFileAndPlaysItsFirstClip()
+		public void PlaylistFormLoadsTheFileAndPlaysItsFirstClip()
 		{
 			string playList = Dir + "p1 list.clpl";
 			File.WriteAllText(playList, PlayListXML());
@@ -145,7 +145,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P1_CallBackFormAsksForItsListAndPlaysIt()
+		public void CallBackFormAsksForItsListAndPlaysIt()
 		{
 			var received = Listen();
 			Start("|playlistcallback|S|" + Guid.NewGuid() + "|500|400|20|30|False|100|0|True");
@@ -155,7 +155,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P1_AnEndedTrialClosesThePopup()
+		public void AnEndedTrialClosesThePopup()
 		{
 			Support.WithEndedTrial(delegate
 			{
@@ -165,7 +165,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P2_PlayPauseStopAndClickShowInTheInfoPanel()
+		public void PlayPauseStopAndClickShowInTheInfoPanel()
 		{
 			StartPlaying();
 			Label state = Get<Label>(Panel.ctrlInfo, "lblCurrentTime");
@@ -181,7 +181,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P3_SliderSeeksAndTheSliderAndTimeFollow()
+		public void SliderSeeksAndTheSliderAndTimeFollow()
 		{
 			StartPlaying();
 			Act(PopVideoForm.ActionType.PlayPause);
@@ -193,7 +193,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P4_VolumeSliderAndMuteButtonReachThePlayerAndTheMainWindow()
+		public void VolumeSliderAndMuteButtonReachThePlayerAndTheMainWindow()
 		{
 			var received = Listen();
 			StartPlaying();
@@ -208,7 +208,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P5_CycleListMovesOnToTheNextClipAndCycleOneRepeats()
+		public void CycleListMovesOnToTheNextClipAndCycleOneRepeats()
 		{
 			StartPlaying();
 			Call(form, "addToPlayList", Dir, ClipB, false, false);
@@ -221,7 +221,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P5_AfterClearTheClearedClipDoesNotPlayAgain()
+		public void AfterClearTheClearedClipDoesNotPlayAgain()
 		{
 			StartPlaying();
 			Act(PopVideoForm.ActionType.CycleList);
@@ -231,7 +231,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P6_AddPickMoveDeleteSaveAndLoadAPlaylist()
+		public void AddPickMoveDeleteSaveAndLoadAPlaylist()
 		{
 			StartPlaying();
 			Call(form, "addToPlayList", Dir, ClipB, false, false);
@@ -280,7 +280,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P7_SnapShotIsShownSavedAndCleared()
+		public void SnapShotIsShownSavedAndCleared()
 		{
 			StartPlaying();
 			string snapShots = new CYSADEX.Clips.PlayListMaster().CheckForClipsSpecialFolder(CYSADEX.Clips.ThumbnailObj.ClipsSpecialFolder.SnapShots);
@@ -297,7 +297,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P8_NewThumbnailIsSentToTheMainWindow()
+		public void NewThumbnailIsSentToTheMainWindow()
 		{
 			var received = Listen();
 			StartPlaying();
@@ -310,7 +310,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P9_PanelsRollOutAndBackAndTheGripResizes()
+		public void PanelsRollOutAndBackAndTheGripResizes()
 		{
 			StartPlaying();
 			form.Show();
@@ -331,7 +331,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void P10_LoadVideoAndClosePopupArriveOverTheChannel()
+		public void LoadVideoAndClosePopupArriveOverTheChannel()
 		{
 			Listen();
 			StartPlaying();
