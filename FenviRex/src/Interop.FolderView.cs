@@ -3,7 +3,8 @@
  * own interface _FolderView (forwarded by AxFolderView), the outgoing event interface
  * __FolderView (implemented by __FolderView_SinkHelper and AxFolderViewEventMulticaster), its
  * add_/remove_ twin __FolderView_Event (implemented by __FolderView_EventProvider), and the event
- * handler delegates that File1.cs does not hold. Property DispIds are the ones AxFolderView gives.
+ * handler delegates that Interop.FolderInterfaces.cs does not hold. Property DispIds are the ones
+ * AxFolderView gives.
  */
 namespace FenviRex
 {
@@ -237,8 +238,8 @@ namespace FenviRex
     }
 
     /// <summary>
-    /// Handler types for the events File1.cs lacks; each signature is the one the sink helper
-    /// invokes it with.
+    /// Handler types for the events Interop.FolderInterfaces.cs lacks; each signature is the one the
+    /// sink helper invokes it with.
     /// </summary>
     [ComVisible(false)]
     public delegate void __FolderView_ItemCompleteDragEventHandler(int Result);
