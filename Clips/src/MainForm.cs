@@ -1355,25 +1355,24 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 
 				int newWidth, newHeight;
 
-				// x1 means the width follows the mouse and x2 that the height does; each edge flag
-				// turns off the dimension that edge does not move.
-				bool x1 = true, x2 = true;
+				// Each edge flag turns off the dimension that edge does not move.
+				bool widthFollowsMouse = true, heightFollowsMouse = true;
 				if (resizeBottom || resizeRight || resizeTop)
 				{
 					if (resizeBottom == true)
 					{
-						x1 = false;
+						widthFollowsMouse = false;
 					}
 					if (resizeRight == true)
 					{
-						x2 = false;
+						heightFollowsMouse = false;
 					}
 					if (resizeTop == true)
 					{
-						x1 = false;
+						widthFollowsMouse = false;
 					}
 				}
-				if (x1)
+				if (widthFollowsMouse)
 				{
 					newWidth = (Control.MousePosition.X - this.Location.X);
 				}
@@ -1382,7 +1381,7 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 					newWidth = this.Width;
 				}
 
-				if (x2)
+				if (heightFollowsMouse)
 				{
 					if (resizeBottom == true)
 					{

@@ -1491,10 +1491,10 @@ namespace Clip.CustomControls
 		/// </summary>
 		public void axSetUpEdges()
 		{
-			// nVelvet ends up as the x of the right column; MyMax is the top offset given to the
-			// tab button.
-			int nVelvet=0;
-			int MyMax=6;
+			// rightColumnLeft ends up as the x of the right column; tabButtonTop is the top offset
+			// given to the tab button.
+			int rightColumnLeft=0;
+			int tabButtonTop=6;
 			if (this.selectTabType == TabType.DoubleTab)
 			{
 				axSetUpDoubleTabEdges();
@@ -1528,7 +1528,7 @@ namespace Clip.CustomControls
 					// The button follows the stretchable middle of the tab, so it moves whenever
 					// the strip width changes.
 					tabButtonRight.Left = this.pbRighEndTab_2B.Left; 
-					tabButtonRight.Top = MyMax; 
+					tabButtonRight.Top = tabButtonTop; 
 					this.pbRighEndTab_2C.Left = this.pbRighEndTab_2B.Right;
 					this.pbEdgePicture7.Width = this.pbEdgePicture0.Width;
 					this.pbEdgePicture6.Left = this.pbEdgePicture0.Left;
@@ -1538,7 +1538,7 @@ namespace Clip.CustomControls
 					this.pbEdgePicture3.Height = this.Height-this.pbEdgePicture0.Height-this.pbEdgePicture6.Height;
 					// In this mode the right column sits under end-tab piece C, so it starts at
 					// C's left edge.
-					nVelvet = this.pbRighEndTab_2C.Left;
+					rightColumnLeft = this.pbRighEndTab_2C.Left;
 				}
 				else if (selectTabType == TabType.SingleTabLeft)
 				{ //Set Single Talt to the left			
@@ -1560,7 +1560,7 @@ namespace Clip.CustomControls
 					this.pbLeftEndTab_0B.Width = 110;
 					this.pbLeftEndTab_0C.Left = this.pbLeftEndTab_0B.Right;
 					tabButtonRight.Left = this.pbLeftEndTab_0B.Left; 
-					tabButtonRight.Top = MyMax; 
+					tabButtonRight.Top = tabButtonTop; 
 					// The top strip takes the width left after the three end-tab pieces and the
 					// right corner, so corner 2 lands flush with the right edge.
 					this.pbEdgePicture1.Width = this.Width-this.pbLeftEndTab_0A.Width-this.pbLeftEndTab_0B.Width-this.pbLeftEndTab_0C.Width-this.pbEdgePicture2.Width;
@@ -1572,7 +1572,7 @@ namespace Clip.CustomControls
 					// In this mode the right column height subtracts the bottom-right corner
 					// instead of the bottom-left one.
 					this.pbEdgePicture3.Height = this.Height-this.pbLeftEndTab_0A.Height-this.pbEdgePicture4.Height;
-					nVelvet = this.pbEdgePicture2.Left;
+					rightColumnLeft = this.pbEdgePicture2.Left;
 				}
 				else
 				{ // Does NOT have tabs
@@ -1596,12 +1596,12 @@ namespace Clip.CustomControls
 					this.pbEdgePicture7.Top = this.pbEdgePicture1.Bottom;
 					this.pbEdgePicture6.Left = this.pbEdgePicture0.Left;
 					this.pbEdgePicture3.Height = this.Height-this.pbEdgePicture0.Height-this.pbEdgePicture6.Height;
-					nVelvet = this.pbEdgePicture2.Left;
+					rightColumnLeft = this.pbEdgePicture2.Left;
 				}
 				
-				// The shared tail places the right column at nVelvet and pins the bottom corners
+				// The shared tail places the right column at rightColumnLeft and pins the bottom corners
 				// to the bottom edge of the control.
-				this.pbEdgePicture3.Left = nVelvet;
+				this.pbEdgePicture3.Left = rightColumnLeft;
 				this.pbEdgePicture4.Left = this.pbEdgePicture3.Left;
 				this.pbEdgePicture4.Top = this.Height- this.pbEdgePicture4.Height;
 				this.pbEdgePicture6.Top = this.Height- this.pbEdgePicture6.Height;

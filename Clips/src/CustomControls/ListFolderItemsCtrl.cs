@@ -996,7 +996,7 @@ namespace Clip.CustomControls
 
 			string[] listIndex;
 			int index = 0;
-			bool cont = false;
+			bool allPlaced = false;
 
 			// Must hold one index per thumbnail for the current sort, which CreateSortFilter
 			// provides.
@@ -1040,14 +1040,14 @@ namespace Clip.CustomControls
 						
 						if(count == listDisplayObjs.Count)
 						{
-							cont = true;
+							allPlaced = true;
 							break;
 						}
 						
 					}// end for j
 					// Each new row starts at the left edge and moves down by one thumbnail height.
 					x = 0;
-					if(cont)
+					if(allPlaced)
 						break;
 
 					y += videoThumb.Height;

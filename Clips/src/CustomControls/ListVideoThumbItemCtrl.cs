@@ -809,11 +809,11 @@ namespace Clip.CustomControls
             try
             {
 
-                float math = ((float)img.Width / (float)img.Height);
+                float aspectRatio = ((float)img.Width / (float)img.Height);
                 int newWidth = 0;
                 int newHeight = 0;
 
-                if (math > 1)
+                if (aspectRatio > 1)
                 {
                     newHeight = boxSize.Height;
                     float resize = (float)boxSize.Height / (float)img.Height;
@@ -827,9 +827,9 @@ namespace Clip.CustomControls
                     }
 
                 }
-                else if (math < 1)
+                else if (aspectRatio < 1)
                 {
-                    newWidth = (int)(boxSize.Height * math);
+                    newWidth = (int)(boxSize.Height * aspectRatio);
                     newHeight = boxSize.Height;
                 }
                 else

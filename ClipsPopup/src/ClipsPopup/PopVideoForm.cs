@@ -2002,14 +2002,14 @@ namespace ClipsPopup
 		
 		private void InterProcess_SendDataItem(CYSADEX.Components.InterProcess.Win32.DataClassVP DCVP)
 		{
-			string m_channelName = "DataClassVP";
+			string channelName = "DataClassVP";
 			
 
             try
             {
                 // Any exception while sending is swallowed, so callers get no sign that a message
                 // was not delivered.
-                copyData.Channels[m_channelName].Send(DCVP);
+                copyData.Channels[channelName].Send(DCVP);
             }
             catch { }
 			
@@ -2075,12 +2075,12 @@ namespace ClipsPopup
 			// A failed or empty grab skips the whole snapshot without any message.
 			if (snapShot_Image != null)
 			{
-				string snapShotFileName = vPlayer.SourceFile;
+				string sourceFilePathName = vPlayer.SourceFile;
 				// The snapshot name starts with the file name after the last backslash, extension
 				// included. With no backslash, LastIndexOf gives -1 and the whole path is used.
-				int indexOf_SnapShotFileName = snapShotFileName.LastIndexOf("\\");
-				string snapShotPath = snapShotFileName.Substring(indexOf_SnapShotFileName + 1, snapShotFileName.Length - (indexOf_SnapShotFileName + 1));
-				snapShotPath = snapShotPath.Replace(".clpl", "");
+				int indexOf_SnapShotFileName = sourceFilePathName.LastIndexOf("\\");
+				string snapShotFileName = sourceFilePathName.Substring(indexOf_SnapShotFileName + 1, sourceFilePathName.Length - (indexOf_SnapShotFileName + 1));
+				snapShotFileName = snapShotFileName.Replace(".clpl", "");
 				
 				snapShotIncrementer++;
 				
@@ -2088,32 +2088,32 @@ namespace ClipsPopup
 				// Slashes in the date and colons in the time are replaced because neither is
 				// allowed in a file name. For example, a clip named intro.avi gives intro.avi,
 				// then the date and time, then _1.jpg for the first snapshot.
-				snapShotPath = snapShotPath + " " + System.DateTime.Now.ToShortDateString().Replace('/', '-') + " " + System.DateTime.Now.ToLongTimeString().Replace(':', '.') + "_" + snapShotIncrementer.ToString() + ".jpg";
+				snapShotFileName = snapShotFileName + " " + System.DateTime.Now.ToShortDateString().Replace('/', '-') + " " + System.DateTime.Now.ToLongTimeString().Replace(':', '.') + "_" + snapShotIncrementer.ToString() + ".jpg";
 				
 				//Save the picture to the temp file
-				string clipsFolder_Cache = this.playListMaster.CheckForClipsSpecialFolder(CYSADEX.Clips.ThumbnailObj.ClipsSpecialFolder.SnapShots);
+				string snapShotsFolder = this.playListMaster.CheckForClipsSpecialFolder(CYSADEX.Clips.ThumbnailObj.ClipsSpecialFolder.SnapShots);
 				
 				
 				
 				// The control panel receives the image before it is written to the SnapShots folder.
-				mainPlayerControl.AddSnapShot(snapShot_Image, snapShotPath);
+				mainPlayerControl.AddSnapShot(snapShot_Image, snapShotFileName);
 				
-				string snapShotFilePath2 = clipsFolder_Cache + snapShotPath;
+				string snapShotFilePathName = snapShotsFolder + snapShotFileName;
 				
 				// Any older file with the same name is removed first; errors from the delete and
 				// from the save are both swallowed.
-				if (System.IO.File.Exists(snapShotFilePath2))
+				if (System.IO.File.Exists(snapShotFilePathName))
 				{
 					try
 					{
-						System.IO.File.Delete(snapShotFilePath2);
+						System.IO.File.Delete(snapShotFilePathName);
 					}
 					catch{}
 				}
 				
 				try
 				{
-					snapShot_Image.Save(snapShotFilePath2.Replace('\\', System.IO.Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+					snapShot_Image.Save(snapShotFilePathName.Replace('\\', System.IO.Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				catch
 				{}
@@ -3275,13 +3275,13 @@ namespace ClipsPopup
 		
 		private void PlayList_NewActivePlayListItemSelected(string filePathName)
 		{
-			bool localCycle = false;
+			bool cycleTimerWasEnabled = false;
 			// A running cycle timer is paused while a picked clip loads, so a tick cannot replace
 			// it midway, and is restarted afterwards; load errors are swallowed.
 			if (timerCycleCheck.Enabled == true)
 			{
 				timerCycleCheck.Enabled = false;
-				localCycle = true;
+				cycleTimerWasEnabled = true;
 			}
 			
 			try
@@ -3290,7 +3290,7 @@ namespace ClipsPopup
 			}
 			catch {}
 			
-			if (localCycle)
+			if (cycleTimerWasEnabled)
 			{
 				timerCycleCheck.Enabled = true;
 			}

@@ -417,16 +417,16 @@ namespace Clip.CustomControls.Mini
 		}
 
         /// <summary>
-        /// The variable named buttonXPos is passed as the Y coordinate of every button, so all sit
-        /// 2 pixels from the top. The toggle and info strip are chained from the left edge.
+        /// buttonTop is passed as the Y coordinate of every button, so all sit 2 pixels from the
+        /// top. The toggle and info strip are chained from the left edge.
         /// </summary>
         private void sizeAndPositionAll()
         {
             int gapBetweenButtons = 1;
-            int buttonXPos = 2;
+            int buttonTop = 2;
 
-            bmbCollapseOrNot.Location = new Point(2, buttonXPos);
-            bmbInfoOnly.Location = new Point(bmbCollapseOrNot.Right, buttonXPos);
+            bmbCollapseOrNot.Location = new Point(2, buttonTop);
+            bmbInfoOnly.Location = new Point(bmbCollapseOrNot.Right, buttonTop);
             pbIcon.Location = new Point(bmbInfoOnly.Left + 8, bmbInfoOnly.Top);
             // pbIcon was added by the designer before the info button existed, so it must be
             // raised or the button would cover it.
@@ -440,13 +440,13 @@ namespace Clip.CustomControls.Mini
             if (!barOnly)
             {
                 OffSetToRight = this.Width - bmbSortName.Width - 2;
-                bmbSortSize.Location = new Point(OffSetToRight, buttonXPos);
+                bmbSortSize.Location = new Point(OffSetToRight, buttonTop);
                 OffSetToRight = bmbSortSize.Left - gapBetweenButtons - bmbSortModDate.Width;
-                bmbSortModDate.Location = new Point(OffSetToRight, buttonXPos);
+                bmbSortModDate.Location = new Point(OffSetToRight, buttonTop);
                 OffSetToRight = bmbSortModDate.Left - gapBetweenButtons - bmbSortType.Width;
-                bmbSortType.Location = new Point(OffSetToRight, buttonXPos);
+                bmbSortType.Location = new Point(OffSetToRight, buttonTop);
                 OffSetToRight = bmbSortType.Left - gapBetweenButtons - bmbSortSize.Width;
-                bmbSortName.Location = new Point(OffSetToRight, buttonXPos);
+                bmbSortName.Location = new Point(OffSetToRight, buttonTop);
             }
 
             int nextBackgWidth;

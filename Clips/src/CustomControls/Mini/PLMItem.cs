@@ -1617,7 +1617,7 @@ namespace Clip.CustomControls.Mini
 		/// </summary>
 		private void textBoxPlayListName_OnSaveEdit(string playListFileName, string oldFileName)
 		{
-			bool b = false;
+			bool deleteOldFile = false;
 			if (playListFileName.Trim() == string.Empty)
 			{
 				this.textBoxPlayListName.DisplayText = oldFileName;
@@ -1627,7 +1627,7 @@ namespace Clip.CustomControls.Mini
 			{
 				if (oldFileName != playListFileName)
 				{
-					b = true;
+					deleteOldFile = true;
 				}
 				else
 				{
@@ -1636,9 +1636,9 @@ namespace Clip.CustomControls.Mini
 			}
 			else
 			{
-				b = true;
+				deleteOldFile = true;
 			}
-			if (b)
+			if (deleteOldFile)
 			{
 				try
 				{

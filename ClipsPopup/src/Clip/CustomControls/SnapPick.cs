@@ -428,12 +428,12 @@ namespace Clip.CustomControls
 		/// </summary>
 		private void ClearList()
 		{
-			Clip.CustomControls.Mini.SnapPickThumbnail spkath = new Clip.CustomControls.Mini.SnapPickThumbnail();
+			Clip.CustomControls.Mini.SnapPickThumbnail thumb = new Clip.CustomControls.Mini.SnapPickThumbnail();
 			for (int i = arrListSnapShots.Count - 1; i >= 0; i--)
 			{
-				spkath = (Clip.CustomControls.Mini.SnapPickThumbnail)arrListSnapShots[i];
-				arrListSnapShots.Remove(spkath);
-				spkath.Dispose();
+				thumb = (Clip.CustomControls.Mini.SnapPickThumbnail)arrListSnapShots[i];
+				arrListSnapShots.Remove(thumb);
+				thumb.Dispose();
 			}
 			sizeAndPositionInnerPanelElements();
 			lblPictureCount.Text = "";

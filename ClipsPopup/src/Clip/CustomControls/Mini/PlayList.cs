@@ -1075,13 +1075,13 @@ namespace Clip.CustomControls.Mini
             long ret = 0;
 
             // Get the index of the currently playing file
-            int status = getHighlightedIndexNumber();
+            int activeIndex = getHighlightedIndexNumber();
 
             // If there is a current file, get it's file size
             // other wise return 0.
-            if (status >= 0 && status <= ListItems.Count - 1)
+            if (activeIndex >= 0 && activeIndex <= ListItems.Count - 1)
             {
-                PLE = (PlayListElement)ListItems[status];
+                PLE = (PlayListElement)ListItems[activeIndex];
                 ret = PLE.FileSize;
             }
             return ret;
@@ -1886,9 +1886,9 @@ namespace Clip.CustomControls.Mini
             var Canvas = new ExtendedGraphics(e.Graphics);
 
 
-            Color backColor = Color.Black;
+            Color lineColor = Color.Black;
             using (Brush b = new LinearGradientBrush(this.ClientRectangle
-                                              , backColor, backColor, 10.0f))
+                                              , lineColor, lineColor, 10.0f))
             using (Pen p = new Pen(b, 1))
             {
                 Canvas.DrawRoundRectangle(p, 2, 2, pnlInfo.Width - 6, pnlInfo.Height - 6, 3);

@@ -1888,28 +1888,28 @@ namespace Clip.CustomControls.Mini
 
         /// <summary>
         /// Stacks the parts at full width: top strip at 0, then info panel, slider, button row and
-        /// picker. yCoord first serves as the left X, 0, then as the X that centres
+        /// picker. xCoord first serves as the left X, 0, then as the X that centres
         /// bmExpOrContract, for example (424 - its width) / 2 on a 424 pixel wide control.
         /// </summary>
         private void sizeAndPositionElements()
         {
-            int yCoord = 0;
+            int xCoord = 0;
 
             pnlExpOrContract.Size = new Size(this.Width, 12);
-            pnlExpOrContract.Location = new Point(yCoord, 0);
+            pnlExpOrContract.Location = new Point(xCoord, 0);
             ctrlInfo.Width = this.Width;
-            ctrlInfo.Location = new Point(yCoord, pnlExpOrContract.Bottom);
+            ctrlInfo.Location = new Point(xCoord, pnlExpOrContract.Bottom);
             sliderCustom.Width = this.Width;
-            sliderCustom.Location = new Point(yCoord, ctrlInfo.Bottom);
+            sliderCustom.Location = new Point(xCoord, ctrlInfo.Bottom);
             // Changing this width raises pnlMainControls.Resize, so pnlMainControls_Resize
             // re-anchors mute and volume at this point.
             pnlMainControls.Width = this.Width;
-            pnlMainControls.Location = new Point(yCoord, sliderCustom.Bottom);
+            pnlMainControls.Location = new Point(xCoord, sliderCustom.Bottom);
             snapPickCtrl.Width = this.Width;
             snapPickCtrl.Top = pnlMainControls.Bottom;
 
-            yCoord = Convert.ToInt32((pnlExpOrContract.Width - bmExpOrContract.Width) / 2.0);
-            bmExpOrContract.Location = new Point(yCoord, 0);
+            xCoord = Convert.ToInt32((pnlExpOrContract.Width - bmExpOrContract.Width) / 2.0);
+            bmExpOrContract.Location = new Point(xCoord, 0);
         }
 
         /// <summary>
