@@ -383,7 +383,7 @@ namespace Clip
                 int tempInt = Convert.ToInt32(desktopSize.Width / 2f);
                 loadSizeWidth = tempInt; 
             }
-            if (loadSizeHeight == 801) 
+            if (loadSizeHeight == Clip.Components.GlobalValues.C_MAINFROM_DEFAULT_HEIGHT) 
             { 
                 int tempInt = desktopSize.Height;
                 loadSizeHeight = tempInt; 

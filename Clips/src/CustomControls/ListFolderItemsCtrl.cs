@@ -451,9 +451,9 @@ namespace Clip.CustomControls
 				for(int i = 0; i <= clipMaster.GlobalValues.ListSubFolderItem.Count - 1; i++)
 				{
 					SubFolderItem = (Clip.Components.FolderInfo) clipMaster.GlobalValues.ListSubFolderItem[i];
-					// Skips folders whose attribute value has bit 2 or bit 4 set: a folder with
-					// attributes 16 passes, while one with 18 is skipped.
-					if ((Convert.ToInt32(SubFolderItem.FolderAttributes) & Convert.ToInt32(2)) != Convert.ToInt32(2) && (Convert.ToInt32(SubFolderItem.FolderAttributes) & Convert.ToInt32(4)) != Convert.ToInt32(4))
+					// Skips hidden and system folders: a folder with attributes 16 (Directory)
+					// passes, while one with 18 (Directory and Hidden) is skipped.
+					if ((SubFolderItem.FolderAttributes & System.IO.FileAttributes.Hidden) != System.IO.FileAttributes.Hidden && (SubFolderItem.FolderAttributes & System.IO.FileAttributes.System) != System.IO.FileAttributes.System)
 					{
 
 						fileFolderItem = new ListFileItemCtrl();
@@ -497,7 +497,7 @@ namespace Clip.CustomControls
 
 				// Video files become thumbnails only in video view and other files become rows
 				// only in explorer view, so each view shows just one kind of file.
-				if(oneFileItem.IsVideoFile == true && (int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+				if(oneFileItem.IsVideoFile == true && this.View == ListFolderItemsCtrl.ViewType.VideoThumbs)
 				{
 					
 					ListVideoThumbItemCtrl vt;
@@ -574,7 +574,7 @@ namespace Clip.CustomControls
 			
 			
 			// Check for Sort file and load the sort order from it
-			if((int)this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs && listDisplayObjs.Count > 0)
+			if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs && listDisplayObjs.Count > 0)
 			{
 				// The default is name ascending. A readable sort.xml under the folder's [~]
 				// subfolder overrides it, and FileCache.ActiveDirectorySort overrides both; FS/SO
@@ -611,7 +611,7 @@ namespace Clip.CustomControls
 			}
 			
 			
-			if((int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs)
 			{
 				string numText = string.Empty;
 				// Plural unless exactly one: 0 Video Files, 1 Video File, 5 Video Files.
@@ -662,7 +662,7 @@ namespace Clip.CustomControls
 			arrangeInnerPanel();
 			// The timer fires once shortly after layout, so the panel is shown before the
 			// thumbnails start loading.
-			if((int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs)
 				this.timerLoadVideoThumbs.Enabled = true;
 
 
@@ -683,7 +683,7 @@ namespace Clip.CustomControls
 			}
 
 			// clear the arraylist of components (they are plain memory objinside an arraylist now)
-			if((int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs)
 			{
 
 				
@@ -731,7 +731,7 @@ namespace Clip.CustomControls
 		public void UpdatePicture(string FileName, System.Drawing.Image img, double duration, string widthHeight)
 		{
 			// only do this if we are in VideoView
-			if((int) this.View != (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View != ListFolderItemsCtrl.ViewType.VideoThumbs)
 				return;
 
 			if(img == null)
@@ -915,7 +915,7 @@ namespace Clip.CustomControls
 			
 			for(int i = 0; i <= listDisplayObjs.Count - 1; i++)
 			{
-				if((int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+				if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs)
 				{
 					LI = (ListVideoThumbItemCtrl)listDisplayObjs[i];
 					LI.IsChecked = check;
@@ -961,7 +961,7 @@ namespace Clip.CustomControls
 
 			// An empty video view shows only the bar and the no-clips label centred below it, and
 			// returns before the expand panel and the player are touched.
-			if((int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs && listDisplayObjs.Count == 0)
+			if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs && listDisplayObjs.Count == 0)
 			{
 				
 				this.Size = new System.Drawing.Size(this.Width, SectionInfoBar.Height + 10);
@@ -1014,7 +1014,7 @@ namespace Clip.CustomControls
 
 			}
 
-			if((int) this.View == (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View == ListFolderItemsCtrl.ViewType.VideoThumbs)
 			{
 				
 
@@ -1130,7 +1130,7 @@ namespace Clip.CustomControls
 		{
 			// Linear, case-insensitive search over the thumbnails; returns -1 outside video view
 			// or when no item matches.
-			if((int) this.View != (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View != ListFolderItemsCtrl.ViewType.VideoThumbs)
 				return -1;
 
 			
@@ -1159,7 +1159,7 @@ namespace Clip.CustomControls
 			// Fills a key array for the chosen field, sorts it together with the item indexes
 			// through Array.Sort(keys, items), and stores the indexes pipe-separated, reversed for
 			// descending order.
-			if((int) this.View != (int) ListFolderItemsCtrl.ViewType.VideoThumbs)
+			if(this.View != ListFolderItemsCtrl.ViewType.VideoThumbs)
 				return;
 			if(listDisplayObjs.Count == 0) return;
 			

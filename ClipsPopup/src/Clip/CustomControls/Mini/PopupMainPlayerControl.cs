@@ -1515,7 +1515,7 @@ namespace Clip.CustomControls.Mini
             this.Controls.Add(sliderCustom);
             setUpMainPlayerPanel();
 
-            ((SnapPick)snapPickCtrl).Visible = false;
+            snapPickCtrl.Visible = false;
             // The picker reports its own visibility and expand/contract requests here; both
             // handlers resize this control and notify the host.
             snapPickCtrl.OnSnapShotVisibleChange +=new OnSnapShotVisibleChangeEvent(snapPickCtrl_OnSnapShotVisibleChange);
