@@ -380,13 +380,11 @@ namespace Clip
             Size desktopSize = Screen.PrimaryScreen.WorkingArea.Size;
             if (loadSizeWidth == 801) 
             { 
-                int tempInt = Convert.ToInt32(desktopSize.Width / 2f);
-                loadSizeWidth = tempInt; 
+                loadSizeWidth = Convert.ToInt32(desktopSize.Width / 2f);
             }
             if (loadSizeHeight == Clip.Components.GlobalValues.C_MAINFROM_DEFAULT_HEIGHT) 
             { 
-                int tempInt = desktopSize.Height;
-                loadSizeHeight = tempInt; 
+                loadSizeHeight = desktopSize.Height;
             }
         }
         

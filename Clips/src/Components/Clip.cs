@@ -206,7 +206,7 @@ namespace Clip.Components
 		{
             // The timer is enabled whatever UpdateFolderList returns, so the initial-load event
             // fires even when the folder has no videos or does not exist.
-            bool ret = UpdateFolderList();
+            UpdateFolderList();
 			timerInitialLoad.Enabled = true;
 		}
 		#endregion

@@ -99,12 +99,8 @@ namespace Clip.CustomControls
         /// </summary>
         public void MeasureStringWidth(PaintEventArgs e, Font theFont)
         {
-            Font f = theFont;
-
             String TruncatedTitle = String.Empty;
-            SizeF stringSize = new SizeF();
-
-            stringSize = e.Graphics.MeasureString(fileName, f);
+            SizeF stringSize = e.Graphics.MeasureString(fileName, theFont);
 
             //Check whether the length fits into the text box if not , truncate it
             if (stringSize.ToSize().Width > lblFileName.Width)
@@ -123,10 +119,9 @@ namespace Clip.CustomControls
                 TruncatedTitle = fileName;
             }
 
-            Brush drawBrush = Brushes.Black;
             // Draws at (0, 0) of the label's own surface, where the Paint handler supplies the
             // graphics.
-            e.Graphics.DrawString(TruncatedTitle, theFont, drawBrush, new PointF(0, 0));
+            e.Graphics.DrawString(TruncatedTitle, theFont, Brushes.Black, new PointF(0, 0));
         }
 
         #endregion

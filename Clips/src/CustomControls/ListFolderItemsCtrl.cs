@@ -854,11 +854,7 @@ namespace Clip.CustomControls
 
 				videoFilesToLoad = ss.ToString();
 
-				string temp;
-				temp = videoFilesToLoad.Remove(videoFilesToLoad.LastIndexOf("|"), 1);
-
-
-				TC.AttachedPopupVideoFilesOpen = temp;
+				TC.AttachedPopupVideoFilesOpen = videoFilesToLoad.Remove(videoFilesToLoad.LastIndexOf("|"), 1);
 
 				clipMaster.PopUpControl.InterProcess_SendDataItem(TC);
 
@@ -910,8 +906,8 @@ namespace Clip.CustomControls
 			if(listDisplayObjs == null) return;
 			// Items are checked only in video view; in explorer view the rows are read but left
 			// unchanged.
-			ListVideoThumbItemCtrl LI = new ListVideoThumbItemCtrl();
-			ListFileItemCtrl LF = new ListFileItemCtrl();
+			ListVideoThumbItemCtrl LI;
+			ListFileItemCtrl LF;
 			
 			for(int i = 0; i <= listDisplayObjs.Count - 1; i++)
 			{

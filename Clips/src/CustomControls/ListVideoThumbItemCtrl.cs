@@ -666,16 +666,12 @@ namespace Clip.CustomControls
                                                             boxHeight,
                                                             ref CCIT);
 
-            Size newSize = new Size();
-            Image newImage = bmpTemp;
-            newSize = newImage.Size;
-
-            pictureBox.Size = newSize;
+            pictureBox.Size = bmpTemp.Size;
 
             try
             {
 
-                this.pictureBox.Image = newImage;
+                this.pictureBox.Image = bmpTemp;
             }
             catch
             {
@@ -760,7 +756,6 @@ namespace Clip.CustomControls
 
             Bitmap TempBitmap;
             string xMark = string.Empty;
-            CCIT = new ThumbnailObj.ClipsCheckImageType();
             CCIT = ThumbnailObj.ClipsCheckImageType.ImageOK;
 
             if (img.Width == 2 && img.Height == 2 || img.Width == 1 && img.Height == 1)

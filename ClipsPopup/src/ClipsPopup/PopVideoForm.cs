@@ -2475,8 +2475,7 @@ namespace ClipsPopup
 			try
 			{
 				// Any exception from the player call is swallowed.
-				PopVideoForm.StateOfPlayerType PlayerOption = ChoosenOption; 
-				switch (PlayerOption)
+				switch (ChoosenOption)
 				{
 					case PopVideoForm.StateOfPlayerType.Run:
 						vPlayer.Run();

@@ -428,7 +428,7 @@ namespace Clip.CustomControls
 		/// </summary>
 		private void ClearList()
 		{
-			Clip.CustomControls.Mini.SnapPickThumbnail thumb = new Clip.CustomControls.Mini.SnapPickThumbnail();
+			Clip.CustomControls.Mini.SnapPickThumbnail thumb;
 			for (int i = arrListSnapShots.Count - 1; i >= 0; i--)
 			{
 				thumb = (Clip.CustomControls.Mini.SnapPickThumbnail)arrListSnapShots[i];
@@ -630,7 +630,7 @@ namespace Clip.CustomControls
 				// newest first, in the chosen folder.
 				if (folderBrowserDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					Clip.CustomControls.Mini.SnapPickThumbnail spThumb = new Clip.CustomControls.Mini.SnapPickThumbnail();
+					Clip.CustomControls.Mini.SnapPickThumbnail spThumb;
 
 					for (int i = arrListSnapShots.Count - 1; i >= 0; i--)
 					{					

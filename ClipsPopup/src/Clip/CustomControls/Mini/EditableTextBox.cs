@@ -159,11 +159,9 @@ namespace Clip.CustomControls.Mini
 		/// </summary>
 		public void MeasureStringWidth(PaintEventArgs e, Font theFont)
 		{
-			Font MainFont = theFont;
 			string work_DisplayText = string.Empty;
 
-			SizeF sf = new SizeF();
-			sf = e.Graphics.MeasureString(displayText,MainFont);
+			SizeF sf = e.Graphics.MeasureString(displayText,theFont);
 
 			if (sf.ToSize().Width > this.label1.Width)
 			{		

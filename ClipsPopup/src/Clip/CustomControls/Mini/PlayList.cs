@@ -855,7 +855,7 @@ namespace Clip.CustomControls.Mini
         /// <returns></returns>
         public Image GetActiveThumbnail(string filePathName)
         {
-            PlayListElement PLE = new PlayListElement();
+            PlayListElement PLE;
             Image ret = null;
 
             for (int index = 0; index <= ListItems.Count - 1; index++)
@@ -884,7 +884,7 @@ namespace Clip.CustomControls.Mini
             // Uses the same case-insensitive path-plus-name comparison. AddPlayListItem accepts
             // duplicates itself, so callers can run this first to avoid them.
             bool gottem = false;
-            PlayListElement PLE = new PlayListElement();
+            PlayListElement PLE;
 
             for (int index = 0; index <= ListItems.Count - 1; index++)
             {
@@ -1098,7 +1098,7 @@ namespace Clip.CustomControls.Mini
             // 10000000 is returned when no element matches. A null name asks for the first item
             // instead: 0 if the list has items, otherwise the same 10000000.
             int ret = 10000000;
-            PlayListElement PLE = new PlayListElement();
+            PlayListElement PLE;
             
             if (FilePathName == null)
             {
@@ -1356,7 +1356,7 @@ namespace Clip.CustomControls.Mini
         {
             // Passes each element its current index and the total count, e.g. CheckLocation(0, 3)
             // for the first of three, so it must run after any reorder or removal.
-            PlayListElement PLE = new PlayListElement();
+            PlayListElement PLE;
             for (int index = 0; index <= ListItems.Count - 1; index++)
             {
                 PLE = (PlayListElement)ListItems[index];
@@ -1373,7 +1373,7 @@ namespace Clip.CustomControls.Mini
         {
             // Called after a History list is saved, so updateDisplay counts every item as existing
             // and later moves or deletions of these items mark the list dirty.
-            PlayListElement PLE = new PlayListElement();
+            PlayListElement PLE;
             for (int index = 0; index <= ListItems.Count - 1; index++)
             {
                 PLE = (PlayListElement)ListItems[index];

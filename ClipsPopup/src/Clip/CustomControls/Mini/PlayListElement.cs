@@ -897,8 +897,7 @@ namespace Clip.CustomControls.Mini
             // "clips\" + "a.AVI"; images for any other file are ignored.
             if (((this.filePath.ToLower() + this.fileName.ToLower()) == (FI.FilePath.ToLower() + FI.FileName.ToLower())))
             {
-                CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType ImageType = new CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType();
-                ImageType = CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType.ImageOK;
+                CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType ImageType = CYSADEX.Clips.ThumbnailObj.ClipsCheckImageType.ImageOK;
                 // The forwarded image is checked and capped against the 80-pixel height limit
                 // before it is displayed.
                 Bitmap bm = thumbObject.ClipsCheckImage(FI.ThumbImage, PlayListElement.C_PictureMaxHeight, 70, ref ImageType);

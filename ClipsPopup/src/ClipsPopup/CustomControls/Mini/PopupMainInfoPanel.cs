@@ -336,8 +336,7 @@ namespace ClipsPopup.CustomControls.Mini
         /// </summary>
         public void UpdateInfo(string theFileName, string thisFileSize, string CycleStatus, PopVideoForm.StateOfPlaylistType StateOfPlayList, int StateOfPlayer)
         {
-            int cStatusPlay = StateOfPlayer;
-            switch (cStatusPlay)
+            switch (StateOfPlayer)
             {
                 case 1:
 
