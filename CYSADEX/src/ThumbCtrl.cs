@@ -122,7 +122,7 @@ namespace CYSADEX
 			dataImage = img;
 		}
 
-		/* Highlites the Fadein, phase 2 app*/
+		/* Highlites the Fadein */
 		private void LineFadeIn()
 		{
 			// sX goes 1, 11, ... 101 over ten repaints 40 ms apart, which is about 400 ms of sleep

@@ -170,16 +170,16 @@ namespace CYSADEX {
             Refresh();
         }
         private void PaintFadeIn(Graphics grx) {
-            ColorMatrix fullyVisibleColorMatrix = new ColorMatrix();
-            fullyVisibleColorMatrix.Matrix00 = 
-                fullyVisibleColorMatrix.Matrix11 = 
-                fullyVisibleColorMatrix.Matrix22 = 
-                fullyVisibleColorMatrix.Matrix44 = 1;
+            ColorMatrix fadeColorMatrix = new ColorMatrix();
+            fadeColorMatrix.Matrix00 = 
+                fadeColorMatrix.Matrix11 = 
+                fadeColorMatrix.Matrix22 = 
+                fadeColorMatrix.Matrix44 = 1;
             // The alpha scale is the effect counter read as a percent, so a counter of 50 draws
             // the image at half opacity.
-            fullyVisibleColorMatrix.Matrix33 = effSlideIn.IncrementCounter / 100f;
+            fadeColorMatrix.Matrix33 = effSlideIn.IncrementCounter / 100f;
             ImageAttributes imageAttributes = new ImageAttributes();
-            imageAttributes.SetColorMatrix(fullyVisibleColorMatrix);
+            imageAttributes.SetColorMatrix(fadeColorMatrix);
             try {
                 // Scales the whole source image into the box. An exception here is caught, and
                 // that frame stays blank.

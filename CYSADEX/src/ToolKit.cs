@@ -54,25 +54,25 @@ namespace CYSADEX {
             if (oImageToThumbSize.Width == 2 && oImageToThumbSize.Height == 2) {
                 correctImagesize = new System.Drawing.Size(2, 2);
             } else if (rat < 1f) {
-                correctImagesize = new Size(Convert.ToInt32(((float)rat) * thumbMaxSize),
+                correctImagesize = new Size(Convert.ToInt32(rat * thumbMaxSize),
                     thumbMaxSize);
             } else if (rat > 1f) {
                 // Convert.ToInt32 rounds to the nearest whole number, so 300 by 200 with a limit
                 // of 100 gives 100 by 67, not 66.
                 correctImagesize = new Size(thumbMaxSize,
-                    Convert.ToInt32(thumbMaxSize / (float)rat));
+                    Convert.ToInt32(thumbMaxSize / rat));
             } else {
                 correctImagesize = new Size(thumbMaxSize, thumbMaxSize);
             }
-            System.Drawing.Image dummyImageToReturn = null;
+            System.Drawing.Image thumbnail = null;
             try {
                 if (correctImagesize != new Size(2, 2)) {
                     // Keeps the source pixel format. Graphics.FromImage throws for indexed
                     // formats, and the catch then returns the original image instead of a
                     // thumbnail.
-                    dummyImageToReturn = new Bitmap(correctImagesize.Width,
+                    thumbnail = new Bitmap(correctImagesize.Width,
                         correctImagesize.Height, oImageToThumbSize.PixelFormat);
-                    using (Graphics theGraphics = Graphics.FromImage(dummyImageToReturn)) {
+                    using (Graphics theGraphics = Graphics.FromImage(thumbnail)) {
                         theGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                         theGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         theGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -80,12 +80,12 @@ namespace CYSADEX {
                             correctImagesize.Width, correctImagesize.Height);
                         theGraphics.DrawImage(oImageToThumbSize, DrawImageRect);
                     }
-                    return dummyImageToReturn;
+                    return thumbnail;
                 } else {
                     return oImageToThumbSize;
                 }
             } catch {
-                if (dummyImageToReturn != null) { dummyImageToReturn.Dispose(); }
+                if (thumbnail != null) { thumbnail.Dispose(); }
                 return oImageToThumbSize;
             }
         }
@@ -115,7 +115,7 @@ namespace CYSADEX {
                     Height = boxSize.Height;
                 }
                 // Any failure, such as a zero-sized result, returns null.
-                return (Bitmap)new Bitmap(img, new Size(Width, Height));
+                return new Bitmap(img, new Size(Width, Height));
             } catch { return null; }
         }
         #endregion

@@ -230,10 +230,9 @@ namespace CYSADEX.Clips
 
         public string CreatePlaylistName(string filePath)
         {
-            string newName = string.Empty;
             int numberAttempt = 0;
             //Get file name from current date
-            newName = genPlaylistName();
+            string newName = genPlaylistName();
 
             //Check to see if that file already exists
             string baseName = newName;

@@ -206,8 +206,7 @@ namespace CYSADEX.Clips
                 using (FileStream fileStream = new FileStream(imgFilePathName, FileMode.Open))
                 using (Image streamImage = Image.FromStream(fileStream))
                 {
-                    Image imageThumb = new Bitmap(streamImage);
-                    fileInfoItem.ThumbImage = imageThumb;
+                    fileInfoItem.ThumbImage = new Bitmap(streamImage);
                 }
             }
             catch

@@ -31,18 +31,18 @@ namespace CYSADEX.CustomControls
 		/// </summary>
 		private System.Windows.Forms.TrackBar trackBar;
 		private int pointerRight = 0, pointerLeft = 0;
-		private OnSliderChangeEventHandeler d;
+		private OnSliderChangeEventHandeler onSliderChange;
 		
 		/// <summary>
 		/// With MethodImplOptions.Synchronized, each accessor locks the instance, so concurrent
-		/// subscribers can't lose each other's delegate while d is combined.
+		/// subscribers can't lose each other's delegate while onSliderChange is combined.
 		/// </summary>
 		public event OnSliderChangeEventHandeler Control_NewSliderValue
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			add { d += (value) ; }
+			add { onSliderChange += (value) ; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			remove { d -= (value) ; }
+			remove { onSliderChange -= (value) ; }
 		}
 		private System.Windows.Forms.PictureBox pbBackGround;
 
@@ -255,9 +255,9 @@ namespace CYSADEX.CustomControls
 				Point newPos = Cursor.Position;
 				newPos = PointToClient(newPos);    // Convert screen to client coordinate space.
 				movePositionOnTrackbar();
-				if (d != null)
+				if (onSliderChange != null)
 				{
-					d((int)this.trackBar.Value);
+					onSliderChange(this.trackBar.Value);
 				}
 			}
 

@@ -60,7 +60,7 @@ namespace CYSADEX.CustomControls
         /// Combined delegate list behind Control_NewSliderValue; it is invoked only from
         /// timerSlider_Tick.
         /// </summary>
-        private OnSliderChangeEventHandeler f;
+        private OnSliderChangeEventHandeler onSliderChange;
         private ToolKit ToolKit = new ToolKit();
         private int pointerLeft = 0;
         private ToolTip toolTip1 = new ToolTip();
@@ -804,9 +804,9 @@ namespace CYSADEX.CustomControls
 
             this.MoveSliderButton(MouseX);
 
-            if (this.f != null)
+            if (this.onSliderChange != null)
             {
-                this.f(this.trackBar.Value);
+                this.onSliderChange(this.trackBar.Value);
             }
             this.timerSlider.Enabled = false;
 
@@ -844,14 +844,14 @@ namespace CYSADEX.CustomControls
             {
                 lock (this)
                 {
-                    this.f = (OnSliderChangeEventHandeler)Delegate.Combine(this.f, value);
+                    this.onSliderChange = (OnSliderChangeEventHandeler)Delegate.Combine(this.onSliderChange, value);
                 }
             }
             remove
             {
                 lock (this)
                 {
-                    this.f = (OnSliderChangeEventHandeler)Delegate.Remove(this.f, value);
+                    this.onSliderChange = (OnSliderChangeEventHandeler)Delegate.Remove(this.onSliderChange, value);
                 }
             }
         }
