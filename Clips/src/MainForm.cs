@@ -1242,7 +1242,7 @@ public partial class MainForm : System.Windows.Forms.Form, IMessageFilter
 			this.mainBorder7.Invalidate();
 		}
 		/// <summary>
-		/// Draws the first rubber-band frame at the form's size, kept in frmWidth and frmHeight. For a
+		/// Draws the first rubber-band frame at the form's size (frmWidth, frmHeight). For a
 		/// top-edge drag the frame is anchored at the bottom-right and given a negative size, so it
 		/// extends up and left; for example, Right 900, Bottom 700 and size 800x600 cover 100,100
 		/// to 900,700.

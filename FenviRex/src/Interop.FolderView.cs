@@ -238,8 +238,8 @@ namespace FenviRex
     }
 
     /// <summary>
-    /// Handler types for the events Interop.FolderInterfaces.cs lacks; each signature is the one the
-    /// sink helper invokes it with.
+    /// Handler types for the events Interop.FolderInterfaces.cs lacks; each signature is the one
+    /// the sink helper invokes it with.
     /// </summary>
     [ComVisible(false)]
     public delegate void __FolderView_ItemCompleteDragEventHandler(int Result);

@@ -548,8 +548,8 @@ namespace CYSADEX.CustomControls
         /// <summary>
         /// Inverse of the layout formula: (thumb.Left - left.Right) / (right.Left - left.Right -
         /// thumb.Width) * Maximum. With left.Right 30, right.Left 230, thumb width 20 and
-        /// thumb.Left 120 it gives 90 / 180 * 100 = 50. The result is clamped to Minimum..Maximum before
-        /// it is stored, and the value is mirrored into the hidden textBox1.
+        /// thumb.Left 120 it gives 90 / 180 * 100 = 50. The result is clamped to Minimum..Maximum
+        /// before it is stored, and the value is mirrored into the hidden textBox1.
         /// </summary>
         private void movePositionOnTrackbar()
         {

@@ -175,7 +175,8 @@ namespace Clip.Components
 		/// and three row sizes, the current folder and the SAVEXML fields into existing nodes of
 		/// ConfigXMLDoc, then asks ClipMaster to write the file. Every node must already exist, as
 		/// in the document GetDefaultXML builds: a missing one makes the next InnerText assignment
-		/// throw, no later step, including the file save, runs, and the exception reaches the caller.
+		/// throw, and that exception goes to the caller before any later step, the file save
+		/// included, runs.
 		/// </summary>
 		public void SaveCurrentDisplayModeSettings()
 		{

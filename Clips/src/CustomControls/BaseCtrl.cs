@@ -1599,8 +1599,8 @@ namespace Clip.CustomControls
 					rightColumnLeft = this.pbEdgePicture2.Left;
 				}
 				
-				// The shared tail places the right column at rightColumnLeft and pins the bottom corners
-				// to the bottom edge of the control.
+				// The shared tail places the right column at rightColumnLeft and pins the bottom
+				// corners to the bottom edge of the control.
 				this.pbEdgePicture3.Left = rightColumnLeft;
 				this.pbEdgePicture4.Left = this.pbEdgePicture3.Left;
 				this.pbEdgePicture4.Top = this.Height- this.pbEdgePicture4.Height;

@@ -146,8 +146,9 @@ namespace Clip.CustomControls
             pictureBox1.Location = new Point(checkBox1.Right + 4, checkBox1.Top);
 
             lblFileName.Location = new Point(pictureBox1.Right + 4, pictureBox1.Top);
-            // The name gets the width left after the icon and the three fixed columns. With a
-            // width of 582 and a 16 px icon ending at 39, this is 582 - 39 - 4 - 96 - 96 - 50 = 297.
+            // The name gets the width left after the icon, its 4 px gap and the three fixed
+            // columns. With a width of 582 and a 16 px icon ending at 39, this is
+            // 582 - 39 - 4 - 96 - 96 - 50 = 297.
             lblFileName.Size = new Size(this.Width - pictureBox1.Right - 4 - lbModDate.Width - lbSize.Width - lbType.Width, 18);
 
             // Size, type and date then follow edge to edge, each starting at the previous label's

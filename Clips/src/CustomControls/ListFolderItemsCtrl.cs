@@ -671,8 +671,7 @@ namespace Clip.CustomControls
 
 		/// <summary>
 		/// Items are disposed as plain controls, so they may have been built under either view.
-		/// The in-place player is disposed too, and the next
-		/// play request creates a new one.
+		/// The in-place player is disposed too, and the next play request creates a new one.
 		/// </summary>
 		public void ClearAll()
 		{
