@@ -91,6 +91,8 @@ namespace Tests
 			string message = string.Empty;
 			string folder = playListMaster.CheckForClipsSpecialFolder(ThumbnailObj.ClipsSpecialFolder.Playlists);
 
+			TreeNode[] loaded = playListMaster.LoadPlayListFromXML(xml);
+			Assert.Equal("b.avi", Assert.Single(loaded).Nodes[1].Text);
 			Assert.True(playListMaster.ValidateFileName(name, ref message));
 			Assert.True(playListMaster.savePlaylistToDefaultLocation(name, xml, true, ref used));
 			bool refused = !playListMaster.ValidateFileName(name, ref message);

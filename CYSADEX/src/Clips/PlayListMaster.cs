@@ -4,8 +4,8 @@
  * validation all build their paths from it. savePlaylistToDefaultLocation writes there and asks
  * getIncrementedFileName for a numbered name when the file already exists. ValidateFileName checks
  * a user's name against that same folder, and CreatePlaylistName builds a default name from the
- * current date and time. LoadPlayListFromXML parses into the shared dom and turns item entries
- * into tree nodes.
+ * current date and time. LoadPlayListFromXML parses into the shared dom and returns a tree node
+ * for each playlist, with a child per item.
  */
 using System;
 using System.Xml;
@@ -59,7 +59,8 @@ namespace CYSADEX.Clips
         /// thumbs
         /// </summary>
         /// <param name="playlistXML">XML to parse</param>
-        public void LoadPlayListFromXML(string playlistXML)
+        /// <returns>One tree node per PlayListItem</returns>
+        public TreeNode[] LoadPlayListFromXML(string playlistXML)
         {
             // Malformed XML throws XmlException here; nothing in this method catches it.
             dom.LoadXml(playlistXML);
@@ -68,6 +69,7 @@ namespace CYSADEX.Clips
             // The path is relative to the document node, so it matches only when the root element
             // is PlayList; any other root gives an empty list.
             nodeList = dom.SelectNodes(cTag_PlayList + "/" + cTag_PlayListItem);
+            TreeNode[] treeNodes = new TreeNode[nodeList.Count];
 
             for (int i = 0; i <= nodeList.Count - 1; i++)
             {
@@ -76,9 +78,10 @@ namespace CYSADEX.Clips
                 TreeNode inTreeNode = new TreeNode();
                 // Each item gets a fresh TreeNode with one child per Item element.
                 loadTreeNode(nodeList[i].SelectNodes(cTag_Item), inTreeNode);
+                treeNodes[i] = inTreeNode;
             }
 
-            
+            return treeNodes;
         }
         #endregion LoadPlayListXML
 
