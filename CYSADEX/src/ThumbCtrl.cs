@@ -73,6 +73,7 @@ namespace CYSADEX
             this.Size = new System.Drawing.Size(160, 168);
             this.Load += new System.EventHandler(this.ThumbCtrl_Load);
             this.MouseEnter += new System.EventHandler(this.ThumbCtrl_MouseEnter);
+            this.MouseLeave += new System.EventHandler(this.ThumbCtrl_MouseLeave);
             this.ResumeLayout(false);
 
 		}
