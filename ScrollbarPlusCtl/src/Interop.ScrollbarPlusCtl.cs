@@ -285,10 +285,11 @@ namespace ScrollbarPlusCtl
             {
                 // count is the list size before removal; it bounds the loop and, after a match,
                 // tells whether other sinks remain.
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
-                // With an empty list there is nothing to match, and the loop is skipped.
+                // With no list (before the first add or after the last remove) or an empty one there
+                // is nothing to match, and the loop is skipped.
                 if (0 < count)
                 {
                     do
@@ -366,7 +367,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
@@ -435,7 +436,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
@@ -500,7 +501,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
@@ -571,7 +572,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
@@ -640,7 +641,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
@@ -709,7 +710,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
@@ -778,7 +779,7 @@ namespace ScrollbarPlusCtl
 
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
                 if (0 < count)
