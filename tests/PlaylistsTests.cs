@@ -100,6 +100,9 @@ namespace Tests
 			string path = write(tag, "a.avi", "b.avi");
 			PLMItem item = load(path);
 			Assert.Equal(2, item.getCountOfPlayList());
+			// A clip already in the list is refused while the item is collapsed too.
+			Assert.False(item.AddVideoItem(ClipDir, "a.avi"));
+			Assert.Equal(2, item.getCountOfPlayList());
 
 			item.Expanded = true;
 			Assert.Equal(2, ControlsOf<PLMItemVideo>(item).Count);

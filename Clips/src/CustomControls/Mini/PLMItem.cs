@@ -545,6 +545,19 @@ namespace Clip.CustomControls.Mini
 					return false;
 				} 
 			}
+			// Collapsed, the clips stand only in the stored XML, so they are checked there.
+			if (!this.expanded && this.XmlItemVideo != "")
+			{
+				XmlDocument dom = new XmlDocument();
+				dom.LoadXml(this.XmlItemVideo);
+				foreach (XmlNode node in dom.SelectNodes("PlayListItem/Item"))
+				{
+					if ((node.SelectSingleNode("FP").InnerText + node.SelectSingleNode("FN").InnerText).ToLower() == (filePath + fileName).ToLower())
+					{
+						return false;
+					}
+				}
+			}
 			
 			PLMItemVideo newIVs = new PLMItemVideo();
 				newIVs.ClipMaster = this.clipMaster;
@@ -944,8 +957,9 @@ namespace Clip.CustomControls.Mini
 			try
 			{
 				using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(data)))
+				using (Image streamImage = Image.FromStream(memoryStream))
 				{
-					image = Image.FromStream(memoryStream) as Bitmap;
+					image = new Bitmap(streamImage);
 				}
 				pbPictureStrip.Image = image;
 			} 
@@ -970,8 +984,9 @@ namespace Clip.CustomControls.Mini
 			{
 				string data = node.SelectSingleNode("PS").InnerText.ToString();
 				using (MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(data)))
+				using (Image streamImage = Image.FromStream(memoryStream))
 				{
-					image = Image.FromStream(memoryStream) as Bitmap;
+					image = new Bitmap(streamImage);
 				}
 				pbPictureStrip.Image = image;
 			}
