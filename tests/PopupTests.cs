@@ -142,6 +142,10 @@ namespace Tests
 			Assert.True(Pump(() => List.ListItems.Count == 2 && Player.CtlState == 3));
 			Assert.Equal(Dir + ClipA, Player.SourceFile);
 			Assert.Equal("p1 list.clpl", List.PlayListName);
+			// A list loaded while the clip repeats plays through once.
+			Act(PopVideoForm.ActionType.CycleOne);
+			Call(form, "loadFromPlayListFile", playList);
+			Assert.True(Pump(() => Player.SourceFile == Dir + ClipB && Player.CtlState == 3));
 		}
 
 		[Fact]

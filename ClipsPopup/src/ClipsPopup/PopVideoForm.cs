@@ -239,8 +239,8 @@ namespace ClipsPopup
 		CYSADEX.Clips.ThumbnailObj thumbObject = new CYSADEX.Clips.ThumbnailObj();
 		
 		/// <summary>
-		/// Backing field of StateCycle. Most code writes this field directly, which leaves
-		/// vPlayer.PlayCount as it is; only the property setter also changes PlayCount.
+		/// Backing field of StateCycle. The cycle actions write this field directly and set
+		/// vPlayer.PlayCount themselves; the property setter also changes PlayCount.
 		/// </summary>
 		PopVideoForm.StateOfCycleType stateCycle = PopVideoForm.StateOfCycleType.NoCycling;
 		
@@ -1873,7 +1873,7 @@ namespace ClipsPopup
 								firstClip = false;
 							}
 						}
-						stateCycle = PopVideoForm.StateOfCycleType.PlaySelectionOnce;
+						StateCycle = PopVideoForm.StateOfCycleType.PlaySelectionOnce;
 						timerCycleCheck.Enabled = true;
 					}
 				}
@@ -1953,7 +1953,7 @@ namespace ClipsPopup
 								firstClip = false;
 							}
 						}
-						stateCycle = PopVideoForm.StateOfCycleType.PlaySelectionOnce;
+						StateCycle = PopVideoForm.StateOfCycleType.PlaySelectionOnce;
 						timerCycleCheck.Enabled = true;
 					}
 					else if (DCVP.CommandLine == "[AttachedPopupGetReceiveXY]")
@@ -2264,11 +2264,11 @@ namespace ClipsPopup
 			// a selection; both modes stop at the last item.
 			if (playListItem)
 			{
-				stateCycle = PopVideoForm.StateOfCycleType.PlayListOnce;
+				StateCycle = PopVideoForm.StateOfCycleType.PlayListOnce;
 			}
 			else
 			{
-				stateCycle = PopVideoForm.StateOfCycleType.PlaySelectionOnce;
+				StateCycle = PopVideoForm.StateOfCycleType.PlaySelectionOnce;
 			}
 			
 			XmlNode DOMNode;
