@@ -1890,9 +1890,9 @@ namespace ClipsPopup
 				}
 				
 				
-				// This second chain runs only for attached popups and after the chain above, so
-				// commands such as [AttachedPopupVideoFilesOpen] reach both, and this one does not
-				// check the GUID.
+				// This second chain runs only for attached popups and after the chain above. The
+				// two open commands are taken here only without a popup id, as the attached-popup
+				// senders send them; one with this popup's id was loaded by the chain above.
 				if (IAmAttachedPopup)
 				{
 					if (DCVP.CommandLine == "[FlyoutVisible]")
@@ -1927,11 +1927,11 @@ namespace ClipsPopup
 						// others without leaving it always on top.
 						this.TopMost = false;
 					}
-					else if (DCVP.CommandLine == "[AttachedPopupPlaylistOpen]")
+					else if (DCVP.CommandLine == "[AttachedPopupPlaylistOpen]" && DCVP.GUID_PopupID == string.Empty)
 					{
 						loadFromPlayListFile(DCVP.AttachedPopupPlaylistOpen);
 					}
-					else if (DCVP.CommandLine == "[AttachedPopupVideoFilesOpen]")
+					else if (DCVP.CommandLine == "[AttachedPopupVideoFilesOpen]" && DCVP.GUID_PopupID == string.Empty)
 					{
 						// An invisible popup (opacity 0) is shown first, and the sender is told
 						// the flyout is now visible.
