@@ -215,6 +215,10 @@ namespace Tests
 		public void CycleListMovesOnToTheNextClipAndCycleOneRepeats()
 		{
 			StartPlaying();
+			// A clip removed from its folder is passed over.
+			File.Copy(Dir + ClipA, Dir + "gone.avi", true);
+			Call(form, "addToPlayList", Dir, "gone.avi", false, false);
+			File.Delete(Dir + "gone.avi");
 			Call(form, "addToPlayList", Dir, ClipB, false, false);
 			Act(PopVideoForm.ActionType.CycleList);
 			Assert.Equal(PopVideoForm.StateOfCycleType.CyclePlayList, form.StateCycle);

@@ -3206,13 +3206,14 @@ namespace ClipsPopup
 				}
 					
 				// These modes need no polling, so the timer switches itself off. Errors in a tick
-				// are swallowed and the next tick tries again.
+				// are swallowed, and a clip that failed to load no longer counts as loading, so the
+				// next tick moves on.
 				if ((stateCycle == PopVideoForm.StateOfCycleType.NoCycling) || (stateCycle == (PopVideoForm.StateOfCycleType.CycleActiveClip)))
 				{
 					timerCycleCheck.Enabled = false;
 				}
 			}		
-			catch{}
+			catch{ timerInitiatedNewVideo = false; }
 		}
 		
 		private void rollOutMenu(object sender)
