@@ -288,8 +288,8 @@ namespace ScrollbarPlusCtl
                 int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
 
-                // With no list (before the first add or after the last remove) or an empty one there
-                // is nothing to match, and the loop is skipped.
+                // With no list (before the first add or after the last remove) or an empty one,
+                // there is nothing to match, and the loop is skipped.
                 if (0 < count)
                 {
                     do
